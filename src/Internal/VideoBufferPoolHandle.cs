@@ -1,0 +1,16 @@
+/*
+ * A video buffer pool handle type that adds nothing to the base buffer pool handle beyond its own
+ * distinct type.
+ */
+using System;
+using System.Runtime.CompilerServices;
+
+#pragma warning disable CS1591, CS0419, CS1573, SA1600
+
+namespace GstVideo.Internal
+{
+	public class VideoBufferPoolHandle : Gst.Internal.BufferPoolHandle
+	{
+		public VideoBufferPoolHandle(IntPtr handle, bool ownsHandle) : base(handle, ownsHandle) { }
+	}
+}

@@ -1,0 +1,38 @@
+/*
+ * Builds an owned native array by copying each codec alpha meta wrapper's structure, in order,
+ * into one AllocHGlobal block freed with FreeHGlobal.
+ */
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+#pragma warning disable CS1591, CS0419, CS1573, SA1600
+
+namespace GstVideo.Internal
+{
+	public class VideoCodecAlphaMetaArrayOwnedHandle : VideoCodecAlphaMetaArrayHandle
+	{
+		VideoCodecAlphaMetaArrayOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
+		public static VideoCodecAlphaMetaArrayOwnedHandle Create(GstVideo.VideoCodecAlphaMeta[] data)
+		{
+			var structSize = Marshal.SizeOf<VideoCodecAlphaMetaData>();
+			// One block of structSize times data.Length bytes; a null data array throws here.
+			var ptr = Marshal.AllocHGlobal(structSize * data.Length);
+			var current = ptr;
+			for (var i = 0; i < data.Length; i++)
+			{
+				// Reads each source through its raw pointer, so every wrapper's handle must remain
+				// open during the loop.
+				var val = Marshal.PtrToStructure<VideoCodecAlphaMetaData>(data[i].Handle.DangerousGetHandle());
+				Marshal.StructureToPtr(val, current, false);
+				current += structSize;
+			}
+			return new VideoCodecAlphaMetaArrayOwnedHandle(ptr);
+		}
+		protected override bool ReleaseHandle()
+		{
+			Marshal.FreeHGlobal(handle);
+			return true;
+		}
+	}
+}
