@@ -1,0 +1,13 @@
+/*
+ * Registers each GObject class and interface helper of GstVideo that is in the build with its native
+ * type, so objects that native code hands back are wrapped as the right managed class.
+ */
+namespace GstVideo.Internal
+{
+	public static class TypeRegistration
+	{
+		public static void RegisterTypes()
+		{
+		}
+	}
+}
