@@ -38,7 +38,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static GstVideo.AncillaryMeta BufferAddAncillaryMeta (Gst.Buffer buffer)
 		{
 			// Attaches a new ancillary meta to the buffer behind buffer.Handle; unlike the time
@@ -48,7 +48,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static GstVideo.VideoAFDMeta BufferAddVideoAfdMeta (Gst.Buffer buffer, byte field, GstVideo.VideoAFDSpec spec, GstVideo.VideoAFDValue afd)
 		{
 			// The field, spec and AFD value go to the native call unchanged; the returned meta is
@@ -58,7 +58,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.8")]
+		[Version("1.8")]
 		public static GstVideo.VideoAffineTransformationMeta BufferAddVideoAffineTransformationMeta (Gst.Buffer buffer)
 		{
 			// Adds an affine transformation meta with no parameters; the caller sets the transform
@@ -68,7 +68,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static GstVideo.VideoBarMeta BufferAddVideoBarMeta (Gst.Buffer buffer, byte field, bool isLetterbox, uint barData1, uint barData2)
 		{
 			// isLetterbox decides whether barData1 and barData2 describe top and bottom bars or
@@ -78,7 +78,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.16")]
+		[Version("1.16")]
 		public static GstVideo.VideoCaptionMeta BufferAddVideoCaptionMeta (Gst.Buffer buffer, GstVideo.VideoCaptionType captionType, Span<byte> data)
 		{
 			// The span is passed as a reference to its first byte plus its length cast to nuint,
@@ -88,7 +88,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static GstVideo.VideoCodecAlphaMeta BufferAddVideoCodecAlphaMeta (Gst.Buffer buffer, Gst.Buffer alphaBuffer)
 		{
 			// The alpha buffer's handle is cast to the concrete BufferHandle so UnownedCopy can be
@@ -136,7 +136,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static GstVideo.VideoSEIUserDataUnregisteredMeta BufferAddVideoSeiUserDataUnregisteredMeta (Gst.Buffer buffer, ref byte uuid, ref byte data, nuint size)
 		{
 			// uuid is passed as a reference to its first byte with no length of its own, so the
@@ -147,7 +147,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.10")]
+		[Version("1.10")]
 		public static GstVideo.VideoTimeCodeMeta? BufferAddVideoTimeCodeMeta (Gst.Buffer buffer, GstVideo.VideoTimeCode tc)
 		{
 			// Passes the time code by handle; the returned meta is checked below because this call
@@ -162,7 +162,7 @@ namespace GstVideo {
 				return null;
 		}
 
-		[GLib.Version("1.10")]
+		[Version("1.10")]
 		public static GstVideo.VideoTimeCodeMeta? BufferAddVideoTimeCodeMetaFull (Gst.Buffer buffer, uint fpsN, uint fpsD, GLib.DateTime latestDailyJam, GstVideo.VideoTimeCodeFlags flags, uint hours, uint minutes, uint seconds, uint frames, uint fieldCount)
 		{
 			// Builds the time code from its parts on the native side; latestDailyJam is passed by
@@ -236,7 +236,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static bool NavigationEventGetCoordinates (Gst.Event @event, out double x, out double y)
 		{
 			// Both coordinates come back through out parameters; the bool reports whether the
@@ -253,7 +253,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewCommand (GstVideo.NavigationCommand command)
 		{
 			// The new event is built directly from the raw result, without the Copy step the meta
@@ -263,7 +263,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewKeyPress (string key, GstVideo.NavigationModifierType state)
 		{
 			// The key name is marshalled to a UTF-8 handle that lives only until the method
@@ -274,7 +274,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewKeyRelease (string key, GstVideo.NavigationModifierType state)
 		{
 			// Mirrors the key-press builder; only the native constructor differs.
@@ -284,7 +284,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewMouseButtonPress (int button, double x, double y, GstVideo.NavigationModifierType state)
 		{
 			// button, the position and the modifier state go to the native constructor unchanged.
@@ -293,7 +293,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewMouseButtonRelease (int button, double x, double y, GstVideo.NavigationModifierType state)
 		{
 			// Release counterpart of the press builder above, taking the same arguments.
@@ -302,7 +302,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.26")]
+		[Version("1.26")]
 		public static Gst.Event? NavigationEventNewMouseDoubleClick (int button, double x, double y, GstVideo.NavigationModifierType state)
 		{
 			// Builds a double-click event from the same arguments as a press or release.
@@ -311,7 +311,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewMouseMove (double x, double y, GstVideo.NavigationModifierType state)
 		{
 			// Movement carries only a position and the modifier state, with no button.
@@ -320,7 +320,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewMouseScroll (double x, double y, double deltaX, double deltaY, GstVideo.NavigationModifierType state)
 		{
 			// deltaX and deltaY hold the scroll amounts, separate from the pointer position in x
@@ -330,7 +330,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewTouchCancel (GstVideo.NavigationModifierType state)
 		{
 			// Cancel and frame events carry only the modifier state, with no touch point.
@@ -339,7 +339,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewTouchDown (uint identifier, double x, double y, double pressure, GstVideo.NavigationModifierType state)
 		{
 			// identifier ties this point to later motion and up events for the same touch;
@@ -349,7 +349,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewTouchFrame (GstVideo.NavigationModifierType state)
 		{
 			// Groups the touch events sent before it into one frame.
@@ -358,7 +358,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewTouchMotion (uint identifier, double x, double y, double pressure, GstVideo.NavigationModifierType state)
 		{
 			// Same arguments as touch down; the identifier must match the one used when the touch
@@ -368,7 +368,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.Event? NavigationEventNewTouchUp (uint identifier, double x, double y, GstVideo.NavigationModifierType state)
 		{
 			// Touch up has no pressure argument, unlike down and motion.
@@ -389,7 +389,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static bool NavigationEventParseModifierState (Gst.Event @event, ref GstVideo.NavigationModifierType state)
 		{
 			// state is a ref parameter, so the caller must assign it before the call, and the
@@ -414,7 +414,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static bool NavigationEventParseMouseScrollEvent (Gst.Event @event, out double x, out double y, out double deltaX, out double deltaY)
 		{
 			// Returns the pointer position and the two scroll deltas, plus whether parsing worked.
@@ -422,7 +422,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static bool NavigationEventParseTouchEvent (Gst.Event @event, out uint identifier, out double x, out double y, out double pressure)
 		{
 			// Shared by touch down and motion events; touch up uses the separate parser below
@@ -431,7 +431,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static bool NavigationEventParseTouchUpEvent (Gst.Event @event, out uint identifier, out double x, out double y)
 		{
 			// Reads identifier and position from a touch up event.
@@ -439,7 +439,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static bool NavigationEventSetCoordinates (Gst.Event @event, double x, double y)
 		{
 			// Rewrites the position stored in the event in place; the bool reports whether the
@@ -473,7 +473,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static Gst.Message? NavigationMessageNewEvent (Gst.Object src, Gst.Event @event)
 		{
 			// Wraps an existing event inside a message from src; the event is passed by handle.
@@ -626,7 +626,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.16")]
+		[Version("1.16")]
 		public static GstVideo.VideoCaptionType VideoCaptionTypeFromCaps (Gst.Caps caps)
 		{
 			// Maps caps to the caption type they describe.
@@ -634,7 +634,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.16")]
+		[Version("1.16")]
 		public static Gst.Caps? VideoCaptionTypeToCaps (GstVideo.VideoCaptionType type)
 		{
 			var result = GstVideo.Internal.Functions.VideoCaptionTypeToCaps(type);
@@ -644,7 +644,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static void VideoCenterRect (GstVideo.VideoRectangle src, GstVideo.VideoRectangle dst, out GstVideo.VideoRectangle result, bool scaling)
 		{
 			// Native storage for the result rectangle is created before the call so the native
@@ -681,7 +681,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static GstVideo.VideoChromaSite VideoChromaSiteFromString (string s)
 		{
 			using var s_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(s);
@@ -690,7 +690,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static string VideoChromaSiteToString (GstVideo.VideoChromaSite site)
 		{
 			// The native string is converted to a managed string before it is returned.
@@ -708,7 +708,7 @@ namespace GstVideo {
 			return result_str;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static GObject.Type VideoCodecAlphaMetaApiGetType ()
 		{
 			// API type for codec alpha metadata.
@@ -716,7 +716,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static Gst.MetaInfo VideoCodecAlphaMetaGetInfo ()
 		{
 			// Registration info for codec alpha metadata.
@@ -725,7 +725,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static GstVideo.VideoColorMatrix VideoColorMatrixFromIso (uint value)
 		{
 			// Maps an ISO/IEC 23091 matrix code to the enum; VideoColorMatrixToIso performs the
@@ -734,7 +734,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static bool VideoColorMatrixGetKrKb (GstVideo.VideoColorMatrix matrix, out double kr, out double kb)
 		{
 			// Returns the luma coefficients of the matrix, for example Kr 0.2126 and Kb 0.0722 for
@@ -743,7 +743,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static uint VideoColorMatrixToIso (GstVideo.VideoColorMatrix matrix)
 		{
 			// Gives the ISO code for the matrix, the reverse of VideoColorMatrixFromIso.
@@ -751,7 +751,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static GstVideo.VideoColorPrimaries VideoColorPrimariesFromIso (uint value)
 		{
 			// ISO code to primaries, paired with VideoColorPrimariesToIso.
@@ -759,7 +759,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GstVideo.VideoColorPrimariesInfo VideoColorPrimariesGetInfo (GstVideo.VideoColorPrimaries primaries)
 		{
 			// Gives the chromaticity data of the primaries as a managed info object wrapped from
@@ -769,7 +769,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static bool VideoColorPrimariesIsEquivalent (GstVideo.VideoColorPrimaries primaries, GstVideo.VideoColorPrimaries other)
 		{
 			// Compares two primaries by their colour values rather than by enum value, so distinct
@@ -778,7 +778,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static uint VideoColorPrimariesToIso (GstVideo.VideoColorPrimaries primaries)
 		{
 			// Primaries to their ISO code.
@@ -786,7 +786,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static double VideoColorTransferDecode (GstVideo.VideoTransferFunction func, double val)
 		{
 			// Decode turns an encoded value into linear light, and VideoColorTransferEncode below
@@ -795,7 +795,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static double VideoColorTransferEncode (GstVideo.VideoTransferFunction func, double val)
 		{
 			// Encoding counterpart of VideoColorTransferDecode.
@@ -832,7 +832,7 @@ namespace GstVideo {
 			GstVideo.Internal.Functions.VideoConvertSampleAsync(sample.Handle, toCaps.Handle, timeout, callback_managed.NativeCallback, IntPtr.Zero, callback_managed.DestroyNotify);
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GstVideo.VideoConverter VideoConverterNew (GstVideo.VideoInfo inInfo, GstVideo.VideoInfo outInfo, Gst.Structure config)
 		{
 			// The config handle is passed as an unowned copy and the converter comes back wrapped
@@ -842,7 +842,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static GstVideo.VideoConverter VideoConverterNewWithPool (GstVideo.VideoInfo inInfo, GstVideo.VideoInfo outInfo, Gst.Structure config, Gst.TaskPool pool)
 		{
 			// A null pool becomes IntPtr.Zero, otherwise the pool's raw handle is passed; config
@@ -876,7 +876,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.26")]
+		[Version("1.26")]
 		public static uint VideoDmaDrmFormatFromGstFormat (GstVideo.VideoFormat format, ref ulong modifier)
 		{
 			// Maps a format to a DRM fourcc; modifier is ref, so the caller must assign it before
@@ -885,7 +885,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.26")]
+		[Version("1.26")]
 		public static GstVideo.VideoFormat VideoDmaDrmFormatToGstFormat (uint fourcc, ulong modifier)
 		{
 			// Reverse of the mapping above, using fourcc and modifier together to find the video
@@ -894,7 +894,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static uint VideoDmaDrmFourccFromFormat (GstVideo.VideoFormat format)
 		{
 			// Fourcc for the format alone, without a modifier.
@@ -902,7 +902,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static uint VideoDmaDrmFourccFromString (string formatStr, out ulong modifier)
 		{
 			using var formatStr_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(formatStr);
@@ -912,7 +912,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static GstVideo.VideoFormat VideoDmaDrmFourccToFormat (uint fourcc)
 		{
 			// Fourcc to video format, ignoring any modifier.
@@ -920,7 +920,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static string VideoDmaDrmFourccToString (uint fourcc, ulong modifier)
 		{
 			// Builds a string from fourcc and modifier, which VideoDmaDrmFourccFromString parses
@@ -985,7 +985,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.12")]
+		[Version("1.12")]
 		public static GstVideo.VideoFieldOrder VideoFieldOrderFromString (string order)
 		{
 			// Parses a field order name.
@@ -994,7 +994,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.12")]
+		[Version("1.12")]
 		public static string VideoFieldOrderToString (GstVideo.VideoFieldOrder order)
 		{
 			// Field order to its string form.
@@ -1034,7 +1034,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.2")]
+		[Version("1.2")]
 		public static global::System.IntPtr VideoFormatGetPalette (GstVideo.VideoFormat format, out nuint size)
 		{
 			// Returns a raw pointer to the palette with its size in bytes through size; nothing is
@@ -1095,7 +1095,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static bool VideoGuessFramerate (Gst.ClockTime duration, out int destN, out int destD)
 		{
 			// Guesses a frame rate from one frame's duration; 40 000 000 ns matches 25/1, and
@@ -1104,7 +1104,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static bool VideoInfoDmaDrmFromCaps (out GstVideo.VideoInfoDmaDrm? drmInfo, Gst.Caps caps)
 		{
 			// A fresh info object is allocated first so the native call can fill it; it is
@@ -1114,7 +1114,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static bool VideoInfoDmaDrmFromVideoInfo (out GstVideo.VideoInfoDmaDrm? drmInfo, GstVideo.VideoInfo info, ulong modifier)
 		{
 			drmInfo = new GstVideo.VideoInfoDmaDrm();
@@ -1124,7 +1124,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static void VideoInfoDmaDrmInit (out GstVideo.VideoInfoDmaDrm? drmInfo)
 		{
 			drmInfo = new GstVideo.VideoInfoDmaDrm();
@@ -1147,7 +1147,7 @@ namespace GstVideo {
 			GstVideo.Internal.Functions.VideoInfoInit(info!.Handle);
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GstVideo.VideoInterlaceMode VideoInterlaceModeFromString (string mode)
 		{
 			// Parses an interlace mode name.
@@ -1156,7 +1156,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static string VideoInterlaceModeToString (GstVideo.VideoInterlaceMode mode)
 		{
 			// Interlace mode to its name.
@@ -1165,7 +1165,7 @@ namespace GstVideo {
 			return result_str;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static bool VideoIsCommonAspectRatio (int width, int height, int parN, int parD)
 		{
 			// Checks whether width and height with the given pixel aspect make a common display
@@ -1174,7 +1174,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.24")]
+		[Version("1.24")]
 		public static bool VideoIsDmaDrmCaps (Gst.Caps caps)
 		{
 			// Tells whether the caps describe DMA DRM memory.
@@ -1182,7 +1182,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static bool VideoMasteringDisplayInfoFromString (out GstVideo.VideoMasteringDisplayInfo? minfo, string mastering)
 		{
 			// The info storage is allocated and exposed before parsing, so minfo is set whatever
@@ -1217,7 +1217,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GObject.Value VideoMultiviewGetDoubledHeightModes ()
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetDoubledHeightModes();
@@ -1226,7 +1226,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GObject.Value VideoMultiviewGetDoubledSizeModes ()
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetDoubledSizeModes();
@@ -1235,7 +1235,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GObject.Value VideoMultiviewGetDoubledWidthModes ()
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetDoubledWidthModes();
@@ -1244,7 +1244,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GObject.Value VideoMultiviewGetMonoModes ()
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetMonoModes();
@@ -1253,7 +1253,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GObject.Value VideoMultiviewGetUnpackedModes ()
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetUnpackedModes();
@@ -1262,7 +1262,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static bool VideoMultiviewGuessHalfAspect (GstVideo.VideoMultiviewMode mvMode, uint width, uint height, uint parN, uint parD)
 		{
 			// Guesses from the frame size and pixel aspect whether each view of the mode has half
@@ -1271,7 +1271,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static GstVideo.VideoMultiviewMode VideoMultiviewModeFromCapsString (string capsMviewMode)
 		{
 			using var capsMviewMode_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(capsMviewMode);
@@ -1280,7 +1280,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static string VideoMultiviewModeToCapsString (GstVideo.VideoMultiviewMode mviewMode)
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewModeToCapsString(mviewMode);
@@ -1289,7 +1289,7 @@ namespace GstVideo {
 			return result_str;
 		}
 
-		[GLib.Version("1.6")]
+		[Version("1.6")]
 		public static void VideoMultiviewVideoInfoChangeMode (GstVideo.VideoInfo info, GstVideo.VideoMultiviewMode outMviewMode, GstVideo.VideoMultiviewFlags outMviewFlags)
 		{
 			// Changes the multiview mode and flags of info in place; there is no return value.
@@ -1311,7 +1311,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.14")]
+		[Version("1.14")]
 		public static void VideoOverlayInstallProperties (GObject.ObjectClass oclass, int lastPropId)
 		{
 			// Installs the overlay properties on the class; lastPropId marks the last property ID
@@ -1319,7 +1319,7 @@ namespace GstVideo {
 			GstVideo.Internal.Functions.VideoOverlayInstallProperties(oclass.Handle, lastPropId);
 		}
 
-		[GLib.Version("1.14")]
+		[Version("1.14")]
 		public static bool VideoOverlaySetProperty (GObject.Object @object, int lastPropId, uint propertyId, GObject.Value value)
 		{
 			// Gets the object's raw pointer through DangerousGetHandle; true means the property
@@ -1357,7 +1357,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static GObject.Type VideoSeiUserDataUnregisteredMetaApiGetType ()
 		{
 			// API type for SEI unregistered user data metadata.
@@ -1365,7 +1365,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static Gst.MetaInfo VideoSeiUserDataUnregisteredMetaGetInfo ()
 		{
 			// Registration info for SEI unregistered user data metadata.
@@ -1374,7 +1374,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.22")]
+		[Version("1.22")]
 		public static bool VideoSeiUserDataUnregisteredParsePrecisionTimeStamp (GstVideo.VideoSEIUserDataUnregisteredMeta userData, out byte status, out ulong precisionTimeStamp)
 		{
 			// Extracts a status byte and a precision time stamp from the user data; false means
@@ -1383,7 +1383,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.4")]
+		[Version("1.4")]
 		public static uint VideoTileGetIndex (GstVideo.VideoTileMode mode, int x, int y, int xTiles, int yTiles)
 		{
 			// Computes the linear index of tile (x, y) in a grid of xTiles by yTiles according to
@@ -1407,7 +1407,7 @@ namespace GstVideo {
 			return result_managed;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static double VideoTransferFunctionDecode (GstVideo.VideoTransferFunction func, double val)
 		{
 			// Decodes val with the given transfer function.
@@ -1415,7 +1415,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.20")]
+		[Version("1.20")]
 		public static double VideoTransferFunctionEncode (GstVideo.VideoTransferFunction func, double val)
 		{
 			// Encoding counterpart of VideoTransferFunctionDecode.
@@ -1423,7 +1423,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static GstVideo.VideoTransferFunction VideoTransferFunctionFromIso (uint value)
 		{
 			// ISO code to transfer function, paired with VideoTransferFunctionToIso.
@@ -1431,7 +1431,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static bool VideoTransferFunctionIsEquivalent (GstVideo.VideoTransferFunction fromFunc, uint fromBpp, GstVideo.VideoTransferFunction toFunc, uint toBpp)
 		{
 			// Checks whether two transfer functions give the same result at their bit depths, so
@@ -1440,7 +1440,7 @@ namespace GstVideo {
 			return result;
 		}
 
-		[GLib.Version("1.18")]
+		[Version("1.18")]
 		public static uint VideoTransferFunctionToIso (GstVideo.VideoTransferFunction func)
 		{
 			// Transfer function to its ISO code.
