@@ -3,6 +3,7 @@
  */
 namespace GstVideo.Internal
 {
+	using System;
 	using System.Runtime.InteropServices;
 
 	[StructLayout(LayoutKind.Sequential)]

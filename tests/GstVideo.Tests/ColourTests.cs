@@ -15,5 +15,38 @@ namespace GstVideo.Tests
 			Assert.Equal(mastering, info.ToString());
 			Assert.False(VideoMasteringDisplayInfo.FromString(out _, "not:a:mastering:string"));
 		}
+
+		[Fact]
+		public void ColorimetryParsesMatchesAndPrints()
+		{
+			Module.Initialize();
+			var bt709 = new VideoColorimetry();
+			Assert.True(bt709.FromString("bt709"));
+			Assert.Equal(VideoColorMatrix.Bt709, bt709.Matrix);
+			Assert.Equal(VideoColorPrimaries.Bt709, bt709.Primaries);
+			Assert.Equal(VideoColorRange._16235, bt709.Range);
+			Assert.True(bt709.Matches("bt709"));
+			Assert.Equal("bt709", bt709.ToString());
+
+			var bt601 = new VideoColorimetry();
+			Assert.True(bt601.FromString("bt601"));
+			Assert.False(bt601.IsEqual(bt709));
+			Assert.False(bt601.FromString("no-such-colorimetry"));
+		}
+
+		[Fact]
+		public void ContentLightLevelGoesThroughCaps()
+		{
+			Module.Initialize();
+			var level = new VideoContentLightLevel();
+			Assert.True(level.FromString("1000:400"));
+			Assert.Equal((ushort) 1000, level.MaxContentLightLevel);
+			var caps = VideoInfoTests.Caps("video/x-raw");
+			Assert.True(level.AddToCaps(caps));
+			var read = new VideoContentLightLevel();
+			Assert.True(read.FromCaps(caps));
+			Assert.True(read.IsEqual(level));
+			Assert.Equal("1000:400", read.ToString());
+		}
 	}
 }
