@@ -18,6 +18,8 @@ namespace GstVideo.Internal
 		public static VideoChromaResampleUnownedHandle NullHandle { get { return nullHandle ??= new VideoChromaResampleUnownedHandle(); } }
 		internal VideoChromaResampleUnownedHandle() : base(false) { }
 		public VideoChromaResampleUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
+		/// <summary>Hands the pointer, which native code gave to the caller, to an owned handle.</summary>
+		public VideoChromaResampleOwnedHandle OwnedCopy() => new VideoChromaResampleOwnedHandle(handle);
 		protected override bool ReleaseHandle()
 		{
 			throw new Exception("UnownedHandle must not be freed");
