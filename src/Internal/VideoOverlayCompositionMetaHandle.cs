@@ -1,0 +1,53 @@
+/*
+ * Gives managed access to a native VideoOverlayCompositionMeta record. Every getter loads the whole record and returns
+ * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free; the unowned variant views memory owned elsewhere.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoOverlayCompositionMetaHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoOverlayCompositionMetaHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+
+		private VideoOverlayCompositionMetaData Read ()
+		{
+			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+			return Marshal.PtrToStructure<VideoOverlayCompositionMetaData> (handle);
+		}
+
+		private void Write (VideoOverlayCompositionMetaData data) => Marshal.StructureToPtr (data, handle, false);
+
+
+		/// <summary>A copy in GLib memory that the returned handle owns.</summary>
+		public VideoOverlayCompositionMetaOwnedHandle Copy () => new VideoOverlayCompositionMetaOwnedHandle (GLib.Functions.Memdup2 (handle, (nuint) Marshal.SizeOf<VideoOverlayCompositionMetaData> ()));
+	}
+
+	public class VideoOverlayCompositionMetaOwnedHandle : VideoOverlayCompositionMetaHandle
+	{
+		internal VideoOverlayCompositionMetaOwnedHandle () : base (true) {}
+		public VideoOverlayCompositionMetaOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoOverlayCompositionMetaOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoOverlayCompositionMetaData> ());
+			Marshal.StructureToPtr (new VideoOverlayCompositionMetaData (), ptr, false);
+			return new VideoOverlayCompositionMetaOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+
+	public class VideoOverlayCompositionMetaUnownedHandle : VideoOverlayCompositionMetaHandle
+	{
+		internal VideoOverlayCompositionMetaUnownedHandle () : base (false) {}
+		public VideoOverlayCompositionMetaUnownedHandle (IntPtr ptr) : base (false) => SetHandle (ptr);
+		protected override bool ReleaseHandle () => true;
+	}
+}

@@ -1,0 +1,53 @@
+/*
+ * Gives managed access to a native VideoTimeCodeMeta record. Every getter loads the whole record and returns
+ * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free; the unowned variant views memory owned elsewhere.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoTimeCodeMetaHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoTimeCodeMetaHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+
+		private VideoTimeCodeMetaData Read ()
+		{
+			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+			return Marshal.PtrToStructure<VideoTimeCodeMetaData> (handle);
+		}
+
+		private void Write (VideoTimeCodeMetaData data) => Marshal.StructureToPtr (data, handle, false);
+
+
+		/// <summary>A copy in GLib memory that the returned handle owns.</summary>
+		public VideoTimeCodeMetaOwnedHandle Copy () => new VideoTimeCodeMetaOwnedHandle (GLib.Functions.Memdup2 (handle, (nuint) Marshal.SizeOf<VideoTimeCodeMetaData> ()));
+	}
+
+	public class VideoTimeCodeMetaOwnedHandle : VideoTimeCodeMetaHandle
+	{
+		internal VideoTimeCodeMetaOwnedHandle () : base (true) {}
+		public VideoTimeCodeMetaOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoTimeCodeMetaOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoTimeCodeMetaData> ());
+			Marshal.StructureToPtr (new VideoTimeCodeMetaData (), ptr, false);
+			return new VideoTimeCodeMetaOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+
+	public class VideoTimeCodeMetaUnownedHandle : VideoTimeCodeMetaHandle
+	{
+		internal VideoTimeCodeMetaUnownedHandle () : base (false) {}
+		public VideoTimeCodeMetaUnownedHandle (IntPtr ptr) : base (false) => SetHandle (ptr);
+		protected override bool ReleaseHandle () => true;
+	}
+}
