@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GstVideo.Tests
+{
+	/// <summary>Test helpers that build the Gst values a caller hands in, straight from the native library.</summary>
+	internal static class Native
+	{
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_buffer_new_allocate(IntPtr allocator, nuint size, IntPtr parameters);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern nuint gst_buffer_extract(IntPtr buffer, nuint offset, byte[] dest, nuint size);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern nuint gst_buffer_fill(IntPtr buffer, nuint offset, byte[] src, nuint size);
+
+		internal static Gst.Buffer Buffer(byte[] contents)
+		{
+			var buffer = new Gst.Buffer(new Gst.Internal.BufferOwnedHandle(gst_buffer_new_allocate(IntPtr.Zero, (nuint) contents.Length, IntPtr.Zero)));
+			gst_buffer_fill(buffer.Handle.DangerousGetHandle(), 0, contents, (nuint) contents.Length);
+			return buffer;
+		}
+
+		internal static byte[] Bytes(Gst.Buffer buffer, int size)
+		{
+			var bytes = new byte[size];
+			gst_buffer_extract(buffer.Handle.DangerousGetHandle(), 0, bytes, (nuint) size);
+			return bytes;
+		}
+	}
+}
