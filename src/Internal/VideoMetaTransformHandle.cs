@@ -1,0 +1,43 @@
+/*
+ * Gives managed access to a native VideoMetaTransform record. Every getter loads the whole record and returns
+ * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoMetaTransformHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoMetaTransformHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+
+		private VideoMetaTransformData Read ()
+		{
+			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+			return Marshal.PtrToStructure<VideoMetaTransformData> (handle);
+		}
+
+		private void Write (VideoMetaTransformData data) => Marshal.StructureToPtr (data, handle, false);
+
+	}
+
+	public class VideoMetaTransformOwnedHandle : VideoMetaTransformHandle
+	{
+		internal VideoMetaTransformOwnedHandle () : base (true) {}
+		public VideoMetaTransformOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoMetaTransformOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoMetaTransformData> ());
+			Marshal.StructureToPtr (new VideoMetaTransformData (), ptr, false);
+			return new VideoMetaTransformOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using Xunit;
+
+namespace GstVideo.Tests
+{
+	public class CaptionTests
+	{
+		[Fact]
+		public void VbiEncoderWritesAncillaryDataIntoALine()
+		{
+			Module.Initialize();
+			var encoder = VideoVBIEncoder.New(VideoFormat.V210, 1280);
+			Assert.True(encoder.AddAncillary(false, 0x61, 0x01, new byte[] { 1, 2, 3 }));
+			var line = new byte[1280 / 6 * 16 + 128];
+			encoder.WriteLine(ref line[0]);
+			Assert.Contains(line, b => b != 0);
+			Assert.False(encoder.AddAncillary(false, 0x61, 0x01, new byte[300]));
+		}
+
+		[Fact]
+		public void CaptionTypeRoundTripsThroughCaps()
+		{
+			Module.Initialize();
+			var caps = Functions.VideoCaptionTypeToCaps(VideoCaptionType.Cea608S3341a);
+			Assert.NotNull(caps);
+			Assert.Equal(VideoCaptionType.Cea608S3341a, Functions.VideoCaptionTypeFromCaps(caps!));
+			Assert.Equal(VideoCaptionType.Unknown, Functions.VideoCaptionTypeFromCaps(VideoInfoTests.Caps("video/x-raw")));
+		}
+	}
+}
