@@ -8,6 +8,7 @@ namespace GstVideo.Internal
 	{
 		public static void RegisterTypes()
 		{
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoBufferPool>();
 		}
 	}
 }

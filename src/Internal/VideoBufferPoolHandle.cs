@@ -12,5 +12,9 @@ namespace GstVideo.Internal
 	public class VideoBufferPoolHandle : Gst.Internal.BufferPoolHandle
 	{
 		public VideoBufferPoolHandle(IntPtr handle, bool ownsHandle) : base(handle, ownsHandle) { }
+
+		/// <summary>Creates a native object of T's type with the construct arguments.</summary>
+		public static VideoBufferPoolHandle For<T>(GObject.ConstructArgument[] constructArguments) where T : GObject.GTypeProvider
+			=> new VideoBufferPoolHandle(Construct(T.GetGType(), constructArguments), true);
 	}
 }

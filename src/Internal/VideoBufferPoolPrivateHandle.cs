@@ -1,0 +1,15 @@
+/*
+ * Base handle for the private part of a native video buffer pool, which only the native library
+ * reads; a zero pointer means invalid.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+namespace GstVideo.Internal
+{
+	public abstract class VideoBufferPoolPrivateHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoBufferPoolPrivateHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+	}
+}
