@@ -43,12 +43,10 @@ namespace GObject
 	public sealed class HandleAttribute<T> : Attribute where T : SafeHandle { }
 
 	/// <summary>Managed peer of a native GObject; holds one reference to it.</summary>
-	public class Object : NativeObject, GTypeProvider, InstanceFactory, IDisposable
+	public class Object : NativeObject, IDisposable
 	{
 		public ObjectHandle Handle { get; }
 		public Object(ObjectHandle handle) { Handle = handle; }
-		public static Type GetGType() => (Type) GObjectNative.g_object_get_type();
-		static object InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new Object(new ObjectHandle(handle, ownsHandle));
 		public void Dispose() => Handle.Dispose();
 	}
 

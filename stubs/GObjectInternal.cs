@@ -12,7 +12,6 @@ namespace GObject.Internal
 	internal static class GObjectNative
 	{
 		private const string Lib = "libgobject-2.0.so.0";
-		[DllImport(Lib)] internal static extern nuint g_object_get_type();
 		[DllImport(Lib)] internal static extern bool g_object_is_floating(IntPtr obj);
 		[DllImport(Lib)] internal static extern nuint g_type_parent(nuint type);
 		[DllImport(Lib)] internal static extern nuint g_type_fundamental(nuint type);

@@ -9,6 +9,10 @@ namespace GstVideo.Internal
 		public static void RegisterTypes()
 		{
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoBufferPool>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.NavigationHelper>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoOverlayHelper>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoOrientationHelper>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoDirectionHelper>();
 		}
 	}
 }

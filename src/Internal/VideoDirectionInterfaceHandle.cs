@@ -1,0 +1,43 @@
+/*
+ * Gives managed access to a native VideoDirectionInterface record. Every getter loads the whole record and returns
+ * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoDirectionInterfaceHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoDirectionInterfaceHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+
+		private VideoDirectionInterfaceData Read ()
+		{
+			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+			return Marshal.PtrToStructure<VideoDirectionInterfaceData> (handle);
+		}
+
+		private void Write (VideoDirectionInterfaceData data) => Marshal.StructureToPtr (data, handle, false);
+
+	}
+
+	public class VideoDirectionInterfaceOwnedHandle : VideoDirectionInterfaceHandle
+	{
+		internal VideoDirectionInterfaceOwnedHandle () : base (true) {}
+		public VideoDirectionInterfaceOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoDirectionInterfaceOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoDirectionInterfaceData> ());
+			Marshal.StructureToPtr (new VideoDirectionInterfaceData (), ptr, false);
+			return new VideoDirectionInterfaceOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+}

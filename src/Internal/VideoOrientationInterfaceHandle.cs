@@ -1,0 +1,43 @@
+/*
+ * Gives managed access to a native VideoOrientationInterface record. Every getter loads the whole record and returns
+ * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoOrientationInterfaceHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoOrientationInterfaceHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+
+		private VideoOrientationInterfaceData Read ()
+		{
+			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+			return Marshal.PtrToStructure<VideoOrientationInterfaceData> (handle);
+		}
+
+		private void Write (VideoOrientationInterfaceData data) => Marshal.StructureToPtr (data, handle, false);
+
+	}
+
+	public class VideoOrientationInterfaceOwnedHandle : VideoOrientationInterfaceHandle
+	{
+		internal VideoOrientationInterfaceOwnedHandle () : base (true) {}
+		public VideoOrientationInterfaceOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoOrientationInterfaceOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoOrientationInterfaceData> ());
+			Marshal.StructureToPtr (new VideoOrientationInterfaceData (), ptr, false);
+			return new VideoOrientationInterfaceOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+}

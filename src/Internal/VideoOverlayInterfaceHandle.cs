@@ -1,0 +1,43 @@
+/*
+ * Gives managed access to a native VideoOverlayInterface record. Every getter loads the whole record and returns
+ * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoOverlayInterfaceHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoOverlayInterfaceHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+
+		private VideoOverlayInterfaceData Read ()
+		{
+			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+			return Marshal.PtrToStructure<VideoOverlayInterfaceData> (handle);
+		}
+
+		private void Write (VideoOverlayInterfaceData data) => Marshal.StructureToPtr (data, handle, false);
+
+	}
+
+	public class VideoOverlayInterfaceOwnedHandle : VideoOverlayInterfaceHandle
+	{
+		internal VideoOverlayInterfaceOwnedHandle () : base (true) {}
+		public VideoOverlayInterfaceOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoOverlayInterfaceOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoOverlayInterfaceData> ());
+			Marshal.StructureToPtr (new VideoOverlayInterfaceData (), ptr, false);
+			return new VideoOverlayInterfaceOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+}

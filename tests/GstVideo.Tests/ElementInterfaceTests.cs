@@ -1,0 +1,82 @@
+using System;
+using System.Runtime.InteropServices;
+using Xunit;
+
+namespace GstVideo.Tests
+{
+	public class ElementInterfaceTests
+	{
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_element_factory_make(string factory, string? name);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_object_ref_sink(IntPtr obj);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_parse_launch(string description, IntPtr error);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_bin_get_by_name(IntPtr bin, string name);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern int gst_element_set_state(IntPtr element, int state);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern int gst_element_get_state(IntPtr element, out int state, out int pending, ulong timeout);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_element_get_static_pad(IntPtr element, string name);
+
+		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+		private delegate int PadProbe(IntPtr pad, IntPtr info, IntPtr userData);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern ulong gst_pad_add_probe(IntPtr pad, int mask, PadProbe callback, IntPtr userData, IntPtr destroy);
+
+		private const int ProbeEventUpstream = 1 << 7;
+
+		internal static IntPtr Element(string factory) => gst_object_ref_sink(gst_element_factory_make(factory, null));
+
+		/// <summary>Starts a pipeline, waits until it has prerolled and returns it with the named element.</summary>
+		internal static (IntPtr Pipeline, IntPtr Element) Paused(string description, string name)
+		{
+			var pipeline = gst_object_ref_sink(gst_parse_launch(description, IntPtr.Zero));
+			gst_element_set_state(pipeline, 3);
+			gst_element_get_state(pipeline, out _, out _, ulong.MaxValue);
+			return (pipeline, gst_bin_get_by_name(pipeline, name));
+		}
+
+		internal static void Stop(IntPtr pipeline) => gst_element_set_state(pipeline, 1);
+
+		[Fact]
+		public void NavigationEventsReachTheElementUpstream()
+		{
+			Module.Initialize();
+			var (pipeline, sink) = Paused("videotestsrc name=src ! ximagesink name=sink", "sink");
+			var seen = NavigationEventType.Invalid;
+			PadProbe probe = (_, info, _) =>
+			{
+				seen = Functions.NavigationEventGetType(new Gst.Event(new Gst.Internal.EventUnownedHandle(Marshal.ReadIntPtr(info, 16))));
+				return 1;
+			};
+			gst_pad_add_probe(gst_element_get_static_pad(gst_bin_get_by_name(pipeline, "src"), "src"), ProbeEventUpstream, probe, IntPtr.Zero, IntPtr.Zero);
+
+			var navigation = GObject.Internal.InstanceWrapper.WrapHandle<NavigationHelper>(sink, true);
+			navigation.SendMouseEvent("mouse-button-press", 1, 10, 20);
+			Assert.Equal(NavigationEventType.MouseButtonPress, seen);
+			navigation.SendEventSimple(Functions.NavigationEventNewKeyPress("Return", NavigationModifierType.None)!);
+			Assert.Equal(NavigationEventType.KeyPress, seen);
+			Stop(pipeline);
+			GC.KeepAlive(probe);
+		}
+
+		[Fact]
+		public void VideoDirectionPropertyGoesThroughTheElement()
+		{
+			Module.Initialize();
+			var flip = GObject.Internal.InstanceWrapper.WrapHandle<VideoDirectionHelper>(Element("videoflip"), true);
+			flip.VideoDirection = VideoOrientationMethod._180;
+			Assert.Equal(VideoOrientationMethod._180, flip.VideoDirection);
+		}
+	}
+}
