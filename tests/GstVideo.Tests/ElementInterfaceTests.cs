@@ -71,6 +71,24 @@ namespace GstVideo.Tests
 		}
 
 		[Fact]
+		public void OverlayCallsReachTheSink()
+		{
+			Module.Initialize();
+			var (pipeline, sink) = Paused("videotestsrc ! ximagesink name=sink", "sink");
+			var overlay = GObject.Internal.InstanceWrapper.WrapHandle<VideoOverlayHelper>(sink, true);
+			// ximagesink leaves set_render_rectangle out, so the native answer is false.
+			Assert.False(overlay.SetRenderRectangle(0, 0, 160, 120));
+			overlay.HandleEvents(false);
+			overlay.Expose();
+			var message = Functions.NavigationMessageNewMouseOver(GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(sink, false), true)!;
+			Assert.False(Functions.IsVideoOverlayPrepareWindowHandleMessage(message));
+			Assert.Equal(NavigationMessageType.MouseOver, NavigationHelper.MessageGetType(message));
+			Assert.True(NavigationHelper.MessageParseMouseOver(message, out var active));
+			Assert.True(active);
+			Stop(pipeline);
+		}
+
+		[Fact]
 		public void VideoDirectionPropertyGoesThroughTheElement()
 		{
 			Module.Initialize();
