@@ -13,6 +13,7 @@ namespace GstVideo.Internal
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoOverlayHelper>();
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoOrientationHelper>();
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoDirectionHelper>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoSink>();
 		}
 	}
 }

@@ -89,6 +89,20 @@ namespace GstVideo.Tests
 		}
 
 		[Fact]
+		public void VideoSinksAreWrappedAsVideoSinkAndCenterRectangles()
+		{
+			Module.Initialize();
+			var sink = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(Element("ximagesink"), true);
+			var videoSink = Assert.IsType<VideoSink>(sink);
+			Assert.True(videoSink.ShowPrerollFrame);
+			videoSink.ShowPrerollFrame = false;
+			Assert.False(videoSink.ShowPrerollFrame);
+
+			VideoSink.CenterRect(new VideoRectangle { W = 100, H = 50 }, new VideoRectangle { W = 200, H = 200 }, out var centered, false);
+			Assert.Equal((50, 75, 100, 50), (centered.X, centered.Y, centered.W, centered.H));
+		}
+
+		[Fact]
 		public void VideoDirectionPropertyGoesThroughTheElement()
 		{
 			Module.Initialize();

@@ -1,0 +1,43 @@
+/*
+ * Gives managed access to a native VideoSinkClass record. Every getter loads the whole record and returns
+ * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoSinkClassHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoSinkClassHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+
+		private VideoSinkClassData Read ()
+		{
+			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+			return Marshal.PtrToStructure<VideoSinkClassData> (handle);
+		}
+
+		private void Write (VideoSinkClassData data) => Marshal.StructureToPtr (data, handle, false);
+
+	}
+
+	public class VideoSinkClassOwnedHandle : VideoSinkClassHandle
+	{
+		internal VideoSinkClassOwnedHandle () : base (true) {}
+		public VideoSinkClassOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoSinkClassOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoSinkClassData> ());
+			Marshal.StructureToPtr (new VideoSinkClassData (), ptr, false);
+			return new VideoSinkClassOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+}
