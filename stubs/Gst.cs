@@ -150,14 +150,9 @@ namespace Gst
 		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle) => new BufferPool(new BufferPoolHandle(handle, ownsHandle));
 	}
 
-	/// <summary>Parameters of a buffer acquisition (GstBufferPoolAcquireParams).</summary>
-	[StructLayout(LayoutKind.Sequential)]
-	public struct BufferPoolAcquireParams
+	/// <summary>Parameters of a buffer acquisition (GstBufferPoolAcquireParams), in memory this wrapper allocates.</summary>
+	public sealed class BufferPoolAcquireParams
 	{
-		public Format Format;
-		public long Start;
-		public long Stop;
-		public uint Flags;
-		private IntPtr reserved0, reserved1, reserved2, reserved3;
+		public BufferPoolAcquireParamsHandle Handle { get; } = BufferPoolAcquireParamsHandle.Create();
 	}
 }

@@ -218,6 +218,23 @@ namespace Gst.Internal
 		}
 	}
 
+	/// <summary>A zeroed GstBufferPoolAcquireParams (64 bytes on 64-bit) in GLib memory.</summary>
+	public class BufferPoolAcquireParamsHandle : SafeHandle
+	{
+		private const int Size = 64;
+		private BufferPoolAcquireParamsHandle(IntPtr ptr) : base(IntPtr.Zero, true) { SetHandle(ptr); }
+		public override bool IsInvalid => handle == IntPtr.Zero;
+		public static BufferPoolAcquireParamsHandle Create()
+		{
+			return new BufferPoolAcquireParamsHandle(GLib.Functions.Malloc((UIntPtr) Size));
+		}
+		protected override bool ReleaseHandle()
+		{
+			GLib.Functions.Free(handle);
+			return true;
+		}
+	}
+
 	/// <summary>The GstMeta header at the start of every meta.</summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct MetaData

@@ -14,6 +14,7 @@ namespace GstVideo.Internal
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoOrientationHelper>();
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoDirectionHelper>();
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoSink>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoDecoder>();
 		}
 	}
 }

@@ -1,0 +1,43 @@
+/*
+ * Gives managed access to a native VideoDecoderClass record. Every getter loads the whole record and returns
+ * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoDecoderClassHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoDecoderClassHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+
+		private VideoDecoderClassData Read ()
+		{
+			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+			return Marshal.PtrToStructure<VideoDecoderClassData> (handle);
+		}
+
+		private void Write (VideoDecoderClassData data) => Marshal.StructureToPtr (data, handle, false);
+
+	}
+
+	public class VideoDecoderClassOwnedHandle : VideoDecoderClassHandle
+	{
+		internal VideoDecoderClassOwnedHandle () : base (true) {}
+		public VideoDecoderClassOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoDecoderClassOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoDecoderClassData> ());
+			Marshal.StructureToPtr (new VideoDecoderClassData (), ptr, false);
+			return new VideoDecoderClassOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+}

@@ -1,0 +1,22 @@
+/*
+ * Handles for the private part of a native video decoder, which only the native library reads and
+ * frees; neither handle copies or frees it.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+namespace GstVideo.Internal
+{
+	public abstract class VideoDecoderPrivateHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoDecoderPrivateHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+	}
+
+	public class VideoDecoderPrivateOwnedHandle : VideoDecoderPrivateHandle
+	{
+		internal VideoDecoderPrivateOwnedHandle() : base(false) { }
+		public VideoDecoderPrivateOwnedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
+		protected override bool ReleaseHandle() => true;
+	}
+}
