@@ -24,7 +24,7 @@ namespace GstVideo.Tests
 			var caps = Functions.VideoCaptionTypeToCaps(VideoCaptionType.Cea608S3341a);
 			Assert.NotNull(caps);
 			Assert.Equal(VideoCaptionType.Cea608S3341a, Functions.VideoCaptionTypeFromCaps(caps!));
-			Assert.Equal(VideoCaptionType.Unknown, Functions.VideoCaptionTypeFromCaps(VideoInfoTests.Caps("video/x-raw")));
+			Assert.Equal(VideoCaptionType.Unknown, Functions.VideoCaptionTypeFromCaps(Native.Caps("video/x-raw")));
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace GstVideo.Tests
 			var level = new VideoContentLightLevel();
 			Assert.True(level.FromString("1000:400"));
 			Assert.Equal((ushort) 1000, level.MaxContentLightLevel);
-			var caps = VideoInfoTests.Caps("video/x-raw");
+			var caps = Native.Caps("video/x-raw");
 			Assert.True(level.AddToCaps(caps));
 			var read = new VideoContentLightLevel();
 			Assert.True(read.FromCaps(caps));

@@ -1,16 +1,10 @@
 using System;
-using System.Runtime.InteropServices;
 using Xunit;
 
 namespace GstVideo.Tests
 {
 	public class ConversionTests
 	{
-		[DllImport("libgstreamer-1.0.so.0")]
-		private static extern IntPtr gst_structure_new_empty(string name);
-
-		internal static Gst.Structure Structure(string name) => new(new Gst.Internal.StructureOwnedHandle(gst_structure_new_empty(name)));
-
 		private static VideoInfo Info(VideoFormat format, uint width, uint height)
 		{
 			var info = new VideoInfo();
@@ -24,11 +18,11 @@ namespace GstVideo.Tests
 			Module.Initialize();
 			var inInfo = Info(VideoFormat.I420, 320, 240);
 			var outInfo = Info(VideoFormat.Rgba, 160, 120);
-			var converter = VideoConverter.New(inInfo, outInfo, Structure("GstVideoConverter"));
+			var converter = VideoConverter.New(inInfo, outInfo, Native.Structure("GstVideoConverter"));
 			Assert.True(converter.GetInInfo().IsEqual(inInfo));
 			Assert.True(converter.GetOutInfo().IsEqual(outInfo));
 			Assert.NotNull(converter.GetConfig());
-			Assert.True(converter.SetConfig(Structure("GstVideoConverter")));
+			Assert.True(converter.SetConfig(Native.Structure("GstVideoConverter")));
 		}
 
 		[Fact]

@@ -18,7 +18,7 @@ namespace GstVideo.Tests
 			var caps = info.ToCaps();
 			var buffer = Native.Buffer(new byte[(int) info.Size]);
 			var sample = new Gst.Sample(new Gst.Internal.SampleOwnedHandle(gst_sample_new(buffer.Handle.DangerousGetHandle(), caps.Handle.DangerousGetHandle(), IntPtr.Zero, IntPtr.Zero)));
-			var error = Assert.Throws<GLib.GException>(() => Functions.VideoConvertSample(sample, VideoInfoTests.Caps("audio/x-raw"), (Gst.ClockTime) 1_000_000_000ul));
+			var error = Assert.Throws<GLib.GException>(() => Functions.VideoConvertSample(sample, Native.Caps("audio/x-raw"), (Gst.ClockTime) 1_000_000_000ul));
 			Assert.False(string.IsNullOrEmpty(error.Message));
 		}
 	}

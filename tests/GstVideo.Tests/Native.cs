@@ -15,6 +15,16 @@ namespace GstVideo.Tests
 		[DllImport("libgstreamer-1.0.so.0")]
 		private static extern nuint gst_buffer_fill(IntPtr buffer, nuint offset, byte[] src, nuint size);
 
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_caps_from_string(string caps);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_structure_new_empty(string name);
+
+		internal static Gst.Caps Caps(string caps) => new(new Gst.Internal.CapsOwnedHandle(gst_caps_from_string(caps)));
+
+		internal static Gst.Structure Structure(string name) => new(new Gst.Internal.StructureOwnedHandle(gst_structure_new_empty(name)));
+
 		internal static Gst.Buffer Buffer(byte[] contents)
 		{
 			var buffer = new Gst.Buffer(new Gst.Internal.BufferOwnedHandle(gst_buffer_new_allocate(IntPtr.Zero, (nuint) contents.Length, IntPtr.Zero)));

@@ -1,16 +1,10 @@
 using System;
-using System.Runtime.InteropServices;
 using Xunit;
 
 namespace GstVideo.Tests
 {
 	public class VideoInfoTests
 	{
-		[DllImport("libgstreamer-1.0.so.0")]
-		private static extern IntPtr gst_caps_from_string(string caps);
-
-		internal static Gst.Caps Caps(string caps) => new(new Gst.Internal.CapsOwnedHandle(gst_caps_from_string(caps)));
-
 		[Fact]
 		public void I420FrameLayoutAndCapsRoundTrip()
 		{
@@ -27,7 +21,7 @@ namespace GstVideo.Tests
 			Assert.NotNull(parsed);
 			Assert.True(parsed!.IsEqual(info));
 			Assert.True(info.Copy().IsEqual(info));
-			Assert.Null(VideoInfo.NewFromCaps(Caps("audio/x-raw")));
+			Assert.Null(VideoInfo.NewFromCaps(Native.Caps("audio/x-raw")));
 		}
 
 		[Fact]
