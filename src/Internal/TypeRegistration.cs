@@ -15,6 +15,10 @@ namespace GstVideo.Internal
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoDirectionHelper>();
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoSink>();
 			GObject.Internal.TypeDictionary.Add<GstVideo.VideoDecoder>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoAggregator>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoAggregatorPad>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoAggregatorConvertPad>();
+			GObject.Internal.TypeDictionary.Add<GstVideo.VideoAggregatorParallelConvertPad>();
 		}
 	}
 }

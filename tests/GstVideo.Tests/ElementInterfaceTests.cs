@@ -46,6 +46,8 @@ namespace GstVideo.Tests
 			return (pipeline, gst_bin_get_by_name(pipeline, name));
 		}
 
+		internal static IntPtr Pad(IntPtr element, string name) => gst_element_get_static_pad(element, name);
+
 		internal static void Stop(IntPtr pipeline) => gst_element_set_state(pipeline, 1);
 
 		[Fact]

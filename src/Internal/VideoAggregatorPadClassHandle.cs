@@ -1,0 +1,33 @@
+/*
+ * Holds a native VideoAggregatorPadClass record. The owned variant holds zeroed GLib memory from Create
+ * and frees it with GLib Free.
+ */
+using System;
+using System.Runtime.InteropServices;
+namespace GstVideo.Internal
+{
+	public abstract class VideoAggregatorPadClassHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoAggregatorPadClassHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
+	}
+
+	public class VideoAggregatorPadClassOwnedHandle : VideoAggregatorPadClassHandle
+	{
+		internal VideoAggregatorPadClassOwnedHandle () : base (true) {}
+		public VideoAggregatorPadClassOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
+
+		public static VideoAggregatorPadClassOwnedHandle Create ()
+		{
+			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<VideoAggregatorPadClassData> ());
+			Marshal.StructureToPtr (new VideoAggregatorPadClassData (), ptr, false);
+			return new VideoAggregatorPadClassOwnedHandle (ptr);
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+}

@@ -1,0 +1,22 @@
+/*
+ * Handles for the private part of a native video aggregator, which only the native library reads and
+ * frees; neither handle copies or frees it.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+namespace GstVideo.Internal
+{
+	public abstract class VideoAggregatorPrivateHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid => handle == IntPtr.Zero;
+		protected VideoAggregatorPrivateHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+	}
+
+	public class VideoAggregatorPrivateOwnedHandle : VideoAggregatorPrivateHandle
+	{
+		internal VideoAggregatorPrivateOwnedHandle() : base(false) { }
+		public VideoAggregatorPrivateOwnedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
+		protected override bool ReleaseHandle() => true;
+	}
+}
