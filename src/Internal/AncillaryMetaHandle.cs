@@ -12,6 +12,11 @@ namespace GstVideo.Internal
 		public sealed override bool IsInvalid => handle == IntPtr.Zero;
 		protected AncillaryMetaHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
 
+		/// <summary>Two handles are equal when they point at the same native memory.</summary>
+		public bool Equals (AncillaryMetaHandle other) => other is not null && handle == other.handle;
+		public override bool Equals (object obj) => obj is AncillaryMetaHandle other && Equals (other);
+		public override int GetHashCode () => handle.GetHashCode ();
+
 		private AncillaryMetaData Read ()
 		{
 			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");

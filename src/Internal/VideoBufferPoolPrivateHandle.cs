@@ -11,5 +11,10 @@ namespace GstVideo.Internal
 	{
 		public sealed override bool IsInvalid => handle == IntPtr.Zero;
 		protected VideoBufferPoolPrivateHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+
+		/// <summary>Two handles are equal when they point at the same native memory.</summary>
+		public bool Equals(VideoBufferPoolPrivateHandle other) => other is not null && handle == other.handle;
+		public override bool Equals(object obj) => obj is VideoBufferPoolPrivateHandle other && Equals(other);
+		public override int GetHashCode() => handle.GetHashCode();
 	}
 }

@@ -14,5 +14,10 @@ namespace GstVideo.Internal
 	{
 		public sealed override bool IsInvalid { get { return handle == IntPtr.Zero; } }
 		protected VideoChromaResampleHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+
+		/// <summary>Two handles are equal when they point at the same native memory.</summary>
+		public bool Equals(VideoChromaResampleHandle other) => other is not null && handle == other.handle;
+		public override bool Equals(object obj) => obj is VideoChromaResampleHandle other && Equals(other);
+		public override int GetHashCode() => handle.GetHashCode();
 	}
 }

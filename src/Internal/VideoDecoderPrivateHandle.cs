@@ -11,6 +11,11 @@ namespace GstVideo.Internal
 	{
 		public sealed override bool IsInvalid => handle == IntPtr.Zero;
 		protected VideoDecoderPrivateHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle) { }
+
+		/// <summary>Two handles are equal when they point at the same native memory.</summary>
+		public bool Equals(VideoDecoderPrivateHandle other) => other is not null && handle == other.handle;
+		public override bool Equals(object obj) => obj is VideoDecoderPrivateHandle other && Equals(other);
+		public override int GetHashCode() => handle.GetHashCode();
 	}
 
 	public class VideoDecoderPrivateOwnedHandle : VideoDecoderPrivateHandle

@@ -15,6 +15,11 @@ namespace GstVideo.Internal
 		public sealed override bool IsInvalid => handle == IntPtr.Zero;
 		protected VideoOverlayCompositionHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle) {}
 
+		/// <summary>Two handles are equal when they point at the same native memory.</summary>
+		public bool Equals (VideoOverlayCompositionHandle other) => other is not null && handle == other.handle;
+		public override bool Equals (object obj) => obj is VideoOverlayCompositionHandle other && Equals (other);
+		public override int GetHashCode () => handle.GetHashCode ();
+
 		protected static IntPtr Ref (IntPtr ptr) => ptr == IntPtr.Zero ? IntPtr.Zero : gst_mini_object_ref (ptr);
 
 		public VideoOverlayCompositionOwnedHandle OwnedCopy () => new VideoOverlayCompositionOwnedHandle (Ref (handle));

@@ -14,6 +14,10 @@ namespace GstVideo.Internal
     protected VideoTileInfoHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
     {
     }
+    /// <summary>Two handles are equal when they point at the same native memory.</summary>
+    public bool Equals(VideoTileInfoHandle other) => other is not null && handle == other.handle;
+    public override bool Equals(object obj) => obj is VideoTileInfoHandle other && Equals(other);
+    public override int GetHashCode() => handle.GetHashCode();
     private VideoTileInfoData Read()
     {
       if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");

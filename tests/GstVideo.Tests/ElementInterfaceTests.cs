@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Xunit;
 
@@ -38,12 +39,25 @@ namespace GstVideo.Tests
 		internal static IntPtr Element(string factory) => gst_object_ref_sink(gst_element_factory_make(factory, null));
 
 		/// <summary>Starts a pipeline, waits until it has prerolled and returns it with the named element.</summary>
-		internal static (IntPtr Pipeline, IntPtr Element) Paused(string description, string name)
+		internal static (IntPtr Pipeline, IntPtr Element) Paused(string description, string name, Action<IntPtr>? prepare = null)
 		{
 			var pipeline = gst_object_ref_sink(gst_parse_launch(description, IntPtr.Zero));
+			var element = gst_bin_get_by_name(pipeline, name);
+			prepare?.Invoke(element);
 			gst_element_set_state(pipeline, 3);
 			gst_element_get_state(pipeline, out _, out _, ulong.MaxValue);
-			return (pipeline, gst_bin_get_by_name(pipeline, name));
+			return (pipeline, element);
+		}
+
+		private static readonly List<PadProbe> probes = new();
+
+		/// <summary>Runs the action on the streaming thread for each item of the mask that passes the pad; it gets the probe info.</summary>
+		internal static void Probe(IntPtr element, string pad, int mask, Action<IntPtr> action)
+		{
+			PadProbe probe = (_, info, _) => { action(info); return 1; };
+			lock (probes)
+				probes.Add(probe);
+			gst_pad_add_probe(gst_element_get_static_pad(element, pad), mask, probe, IntPtr.Zero, IntPtr.Zero);
 		}
 
 		internal static IntPtr Pad(IntPtr element, string name) => gst_element_get_static_pad(element, name);
@@ -56,12 +70,8 @@ namespace GstVideo.Tests
 			Module.Initialize();
 			var (pipeline, sink) = Paused("videotestsrc name=src ! ximagesink name=sink", "sink");
 			var seen = NavigationEventType.Invalid;
-			PadProbe probe = (_, info, _) =>
-			{
-				seen = Functions.NavigationEventGetType(new Gst.Event(new Gst.Internal.EventUnownedHandle(Marshal.ReadIntPtr(info, 16))));
-				return 1;
-			};
-			gst_pad_add_probe(gst_element_get_static_pad(gst_bin_get_by_name(pipeline, "src"), "src"), ProbeEventUpstream, probe, IntPtr.Zero, IntPtr.Zero);
+			Probe(gst_bin_get_by_name(pipeline, "src"), "src", ProbeEventUpstream,
+				info => seen = Functions.NavigationEventGetType(new Gst.Event(new Gst.Internal.EventUnownedHandle(Marshal.ReadIntPtr(info, 16)))));
 
 			var navigation = GObject.Internal.InstanceWrapper.WrapHandle<NavigationHelper>(sink, true);
 			navigation.SendMouseEvent("mouse-button-press", 1, 10, 20);
@@ -69,7 +79,6 @@ namespace GstVideo.Tests
 			navigation.SendEventSimple(Functions.NavigationEventNewKeyPress("Return", NavigationModifierType.None)!);
 			Assert.Equal(NavigationEventType.KeyPress, seen);
 			Stop(pipeline);
-			GC.KeepAlive(probe);
 		}
 
 		[Fact]
