@@ -4,7 +4,7 @@ System.Console.WriteLine("GstVideo initialized");
 
 var info = new GstVideo.VideoInfo();
 info.SetFormat(GstVideo.VideoFormat.I420, 320, 240);
-System.Console.WriteLine($"I420 320x240: {info.Size} bytes a frame, strides {string.Join(", ", info.Stride)}");
+System.Console.WriteLine($"I420 320x240: {info.Handle.GetSize()} bytes a frame, strides {string.Join(", ", info.Handle.GetStride())}");
 System.Console.WriteLine($"\"NV12\" is {GstVideo.Functions.VideoFormatFromString("NV12")}");
 
 var timeCode = GstVideo.VideoTimeCode.NewEmpty();

@@ -1,8 +1,7 @@
 /*
  * Wraps a native video info record: the format, size, interlacing, aspect and frame rates and the
- * layout of each plane. The properties read and write the record on every access; the methods
- * fill it from a format or from caps, turn it back into caps, compare, copy, convert between
- * units and apply an alignment.
+ * layout of each plane, which its handle reads. The methods fill it from a format or from caps,
+ * turn it back into caps, compare, copy, convert between units and apply an alignment.
  */
 namespace GstVideo {
 	using System;
@@ -19,25 +18,6 @@ namespace GstVideo {
 		public VideoInfo() : this(Internal.VideoInfo.New()) {}
 
 		public static GObject.Type GetGType() => (GObject.Type) Internal.VideoInfo.GetGType();
-
-		/// <summary>The address of the native format info of the format in use.</summary>
-		public nint Finfo { get => Handle.GetFinfo(); set => Handle.SetFinfo(value); }
-		public VideoInterlaceMode InterlaceMode { get => Handle.GetInterlaceMode(); set => Handle.SetInterlaceMode(value); }
-		public VideoFlags Flags { get => Handle.GetFlags(); set => Handle.SetFlags(value); }
-		public int Width { get => Handle.GetWidth(); set => Handle.SetWidth(value); }
-		public int Height { get => Handle.GetHeight(); set => Handle.SetHeight(value); }
-		/// <summary>The size of one frame in bytes.</summary>
-		public nuint Size { get => Handle.GetSize(); set => Handle.SetSize(value); }
-		public int Views { get => Handle.GetViews(); set => Handle.SetViews(value); }
-		public VideoChromaSite ChromaSite { get => Handle.GetChromaSite(); set => Handle.SetChromaSite(value); }
-		public int ParN { get => Handle.GetParN(); set => Handle.SetParN(value); }
-		public int ParD { get => Handle.GetParD(); set => Handle.SetParD(value); }
-		public int FpsN { get => Handle.GetFpsN(); set => Handle.SetFpsN(value); }
-		public int FpsD { get => Handle.GetFpsD(); set => Handle.SetFpsD(value); }
-		/// <summary>The offset of each of the four planes in a frame.</summary>
-		public UIntPtr[] Offset { get => Handle.GetOffset(); set => Handle.SetOffset(value); }
-		/// <summary>The stride of each of the four planes.</summary>
-		public int[] Stride { get => Handle.GetStride(); set => Handle.SetStride(value); }
 
 		/// <summary>Parses caps into a new video info, or returns null when they are not raw video caps.</summary>
 		public static VideoInfo? NewFromCaps(Gst.Caps caps)

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Runtime.InteropServices;
 using Xunit;
 
 namespace GstVideo.Tests
@@ -10,6 +12,64 @@ namespace GstVideo.Tests
 			var info = new VideoInfo();
 			info.SetFormat(format, width, height);
 			return info;
+		}
+
+		[DllImport("libglib-2.0.so.0")]
+		private static extern bool g_main_context_iteration(IntPtr context, bool mayBlock);
+
+		private static readonly byte[] Orange = { 200, 100, 50, 255 };
+
+		private static Gst.Buffer Solid() => Native.Buffer(Enumerable.Repeat(Orange, 16).SelectMany(p => p).ToArray());
+
+		/// <summary>A 4x4 RGBA sample of one colour.</summary>
+		private static Gst.Sample Solid(VideoInfo rgba) => Native.Sample(Solid(), rgba.ToCaps());
+
+		[Fact]
+		public void SamplesAreConvertedToPngAndAsynchronously()
+		{
+			Module.Initialize();
+			var rgba = Info(VideoFormat.Rgba, 4, 4);
+			var png = Functions.VideoConvertSample(Solid(rgba), Native.Caps("image/png"), (Gst.ClockTime) 5_000_000_000ul);
+			Assert.Equal(new byte[] { 0x89, (byte) 'P', (byte) 'N', (byte) 'G' }, Native.Bytes(Native.Buffer(png!), 4));
+
+			(Gst.Sample? Sample, GLib.GException? Error)? done = null;
+			Functions.VideoConvertSampleAsync(Solid(rgba), Native.Caps("video/x-raw,format=I420,width=8,height=8"), (Gst.ClockTime) 5_000_000_000ul, (sample, error) => done = (sample, error));
+			for (var i = 0; i < 500 && done == null; i++)
+				if (!g_main_context_iteration(IntPtr.Zero, false))
+					System.Threading.Thread.Sleep(10);
+			Assert.NotNull(done?.Sample);
+			Assert.Null(done!.Value.Error);
+			Assert.InRange(Native.Bytes(Native.Buffer(done.Value.Sample!), 1)[0], 110, 135);
+		}
+
+		[Fact]
+		public void AColourSurvivesAFrameRoundTripThroughI420()
+		{
+			Module.Initialize();
+			var rgba = Info(VideoFormat.Rgba, 4, 4);
+			var i420 = Info(VideoFormat.I420, 4, 4);
+			var config = Native.Structure("GstVideoConverter");
+			var yuv = Native.Buffer(new byte[(int) i420.Handle.GetSize()]);
+			var back = Native.Buffer(new byte[64]);
+			Functions.VideoFrameMap(out var srcFrame, rgba, Solid(), Gst.MapFlags.Read);
+			Functions.VideoFrameMap(out var yuvFrame, i420, yuv, Gst.MapFlags.Write);
+			VideoConverter.New(rgba, i420, config).Frame(srcFrame, yuvFrame);
+			yuvFrame.Unmap();
+			Functions.VideoFrameMap(out yuvFrame, i420, yuv, Gst.MapFlags.Read);
+			Functions.VideoFrameMap(out var backFrame, rgba, back, Gst.MapFlags.Write);
+			VideoConverter.New(i420, rgba, config).Frame(yuvFrame, backFrame);
+			backFrame.Unmap();
+			var pixel = Native.Bytes(back, 4);
+			for (var c = 0; c < 4; c++)
+				Assert.InRange(pixel[c], Orange[c] - 4, Orange[c] + 4);
+		}
+
+		[Fact]
+		public void AnImpossibleConversionRaisesTheNativeError()
+		{
+			Module.Initialize();
+			var error = Assert.Throws<GLib.GException>(() => Functions.VideoConvertSample(Solid(Info(VideoFormat.Rgba, 4, 4)), Native.Caps("audio/x-raw"), (Gst.ClockTime) 1_000_000_000ul));
+			Assert.False(string.IsNullOrEmpty(error.Message));
 		}
 
 		[Fact]

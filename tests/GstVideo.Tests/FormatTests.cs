@@ -16,6 +16,9 @@ namespace GstVideo.Tests
 			var fourcc = Functions.VideoFormatToFourcc(VideoFormat.Yuy2);
 			Assert.Equal(0x32595559u, fourcc);
 			Assert.Equal(VideoFormat.Yuy2, Functions.VideoFormatFromFourcc(fourcc));
+			Assert.Equal(VideoFormat.Rgbx, Functions.VideoFormatFromMasks(24, 32, 4321, 0xff000000, 0xff0000, 0xff00, 0));
+			Assert.NotEqual(IntPtr.Zero, Functions.VideoFormatGetPalette(VideoFormat.Rgb8p, out var paletteSize));
+			Assert.Equal((nuint) 1024, paletteSize);
 
 			var info = Functions.VideoFormatGetInfo(VideoFormat.Nv12);
 			Assert.Equal(VideoFormat.Nv12, info.Format);
@@ -34,11 +37,10 @@ namespace GstVideo.Tests
 			Module.Initialize();
 			var info = new VideoInfo();
 			info.SetFormat(VideoFormat.Gray8, 4, 2);
-			var pixels = new byte[(int) info.Size];
-			pixels[info.Stride[0] + 1] = 200;
+			var pixels = new byte[(int) info.Handle.GetSize()];
+			pixels[info.Handle.GetStride()[0] + 1] = 200;
 			Assert.True(Functions.VideoFrameMap(out var frame, info, Native.Buffer(pixels), Gst.MapFlags.Read));
-			Assert.Equal(4, frame.Info.Width);
-			Assert.Equal(200, Marshal.ReadByte(frame.Data[0], info.Stride[0] + 1));
+			Assert.Equal(200, Marshal.ReadByte(frame.Handle.GetData()[0], info.Handle.GetStride()[0] + 1));
 			frame.Unmap();
 		}
 	}

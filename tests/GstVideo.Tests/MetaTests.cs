@@ -10,7 +10,7 @@ namespace GstVideo.Tests
 			Module.Initialize();
 			var info = new VideoInfo();
 			info.SetFormat(VideoFormat.I420, 320, 240);
-			var buffer = Native.Buffer(new byte[(int) info.Size]);
+			var buffer = Native.Buffer(new byte[(int) info.Handle.GetSize()]);
 			var meta = Functions.BufferAddVideoMeta(buffer, VideoFrameFlags.None, VideoFormat.I420, 320, 240);
 			Assert.Equal((VideoFormat.I420, 320u, 240u, 3u), (meta.Format, meta.Width, meta.Height, meta.NPlanes));
 			Assert.NotNull(Functions.BufferGetVideoMeta(buffer));
@@ -21,6 +21,9 @@ namespace GstVideo.Tests
 			Assert.NotEqual(0, data);
 			Assert.Equal(160, stride);
 			Assert.True(meta.GetUnmap(1, map));
+			Assert.True(Functions.VideoFrameMapId(out var frame, info, buffer, meta.Id, Gst.MapFlags.Read));
+			Assert.Equal(meta.Id, frame.Handle.GetId());
+			frame.Unmap();
 			Assert.NotEqual(0ul, (ulong) (nuint) Functions.VideoMetaApiGetType());
 			Assert.False(VideoMeta.GetInfo().Handle.IsInvalid);
 		}

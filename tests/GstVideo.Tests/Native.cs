@@ -21,6 +21,17 @@ namespace GstVideo.Tests
 		[DllImport("libgstreamer-1.0.so.0")]
 		private static extern IntPtr gst_structure_new_empty(string name);
 
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_sample_new(IntPtr buffer, IntPtr caps, IntPtr segment, IntPtr info);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_sample_get_buffer(IntPtr sample);
+
+		internal static Gst.Sample Sample(Gst.Buffer buffer, Gst.Caps caps)
+			=> new(new Gst.Internal.SampleOwnedHandle(gst_sample_new(buffer.Handle.DangerousGetHandle(), caps.Handle.DangerousGetHandle(), IntPtr.Zero, IntPtr.Zero)));
+
+		internal static Gst.Buffer Buffer(Gst.Sample sample) => new(new Gst.Internal.BufferUnownedHandle(gst_sample_get_buffer(sample.Handle.DangerousGetHandle())));
+
 		internal static Gst.Caps Caps(string caps) => new(new Gst.Internal.CapsOwnedHandle(gst_caps_from_string(caps)));
 
 		internal static Gst.Structure Structure(string name) => new(new Gst.Internal.StructureOwnedHandle(gst_structure_new_empty(name)));

@@ -33,12 +33,12 @@ namespace GstVideo.Tests
 
 			var info = new VideoInfo();
 			info.SetFormat(VideoFormat.Bgra, 4, 4);
-			var target = Native.Buffer(new byte[(int) info.Size]);
+			var target = Native.Buffer(new byte[(int) info.Handle.GetSize()]);
 			Assert.True(Functions.VideoFrameMap(out var frame, info, target, Gst.MapFlags.Read | Gst.MapFlags.Write));
 			Assert.True(composition.Blend(frame));
-			var stride = info.Stride[0];
-			Assert.Equal(255, Marshal.ReadByte(frame.Data[0], stride + 4));
-			Assert.Equal(0, Marshal.ReadByte(frame.Data[0], 3 * stride + 12));
+			var stride = info.Handle.GetStride()[0];
+			Assert.Equal(255, Marshal.ReadByte(frame.Handle.GetData()[0], stride + 4));
+			Assert.Equal(0, Marshal.ReadByte(frame.Handle.GetData()[0], 3 * stride + 12));
 			frame.Unmap();
 		}
 	}
