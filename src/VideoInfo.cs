@@ -34,8 +34,9 @@ namespace GstVideo {
 		/// <summary>Pads and aligns the planes as the alignment asks; false when that is not possible.</summary>
 		public bool Align(VideoAlignment align) => Internal.VideoInfo.Align(Handle, align.Handle);
 
+		/// <summary>Like Align, and gives the size of each of the four planes.</summary>
 		[Version("1.18")]
-		public bool AlignFull(VideoAlignment align, out nuint planeSize) => Internal.VideoInfo.AlignFull(Handle, align.Handle, out planeSize);
+		public bool AlignFull(VideoAlignment align, out UIntPtr[] planeSize) => Internal.VideoInfo.AlignFull(Handle, align.Handle, planeSize = new UIntPtr[4]);
 
 		/// <summary>Converts a value between bytes, default (frames) and time units of this video.</summary>
 		public bool Convert(Gst.Format srcFormat, long srcValue, Gst.Format destFormat, out long destValue)

@@ -38,7 +38,7 @@ namespace GstVideo.Internal
 
 		[DllImport("GstVideo", EntryPoint = "gst_video_info_align_full")]
 		[Version("1.18")]
-		public static extern bool AlignFull(VideoInfoHandle info, VideoAlignmentHandle align, out UIntPtr planeSize);
+		public static extern bool AlignFull(VideoInfoHandle info, VideoAlignmentHandle align, [Out] UIntPtr[] planeSize);
 
 		/// <summary>
 		/// Converts srcValue in srcFormat, such as bytes or frames, into destFormat using the

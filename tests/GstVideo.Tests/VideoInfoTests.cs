@@ -41,6 +41,10 @@ namespace GstVideo.Tests
 			Assert.True(info.Align(align));
 			Assert.Equal(256, info.Handle.GetHeight() + (int) align.PaddingBottom);
 			Assert.Equal(new[] { 352, 176, 176, 0 }, info.Handle.GetStride());
+
+			info.SetFormat(VideoFormat.I420, 320, 240);
+			Assert.True(info.AlignFull(new VideoAlignment { PaddingBottom = 16 }, out var planeSizes));
+			Assert.Equal(new nuint[] { 81920, 20480, 20480, 0 }, Array.ConvertAll(planeSizes, p => (nuint) p));
 		}
 	}
 }
