@@ -16,6 +16,11 @@ timeCode.Init(30000, 1001, null, GstVideo.VideoTimeCodeFlags.DropFrame, 0, 0, 59
 timeCode.IncrementFrame();
 System.Console.WriteLine($"Drop-frame 00:00:59;29 plus one frame: {timeCode.ToString()}");
 
+var colorimetry = new GstVideo.VideoColorimetry();
+colorimetry.FromString("2:4:16:4");
+GstVideo.Functions.VideoColorMatrixGetKrKb(GstVideo.VideoColorMatrix.Bt709, out var kr, out var kb);
+System.Console.WriteLine($"Colorimetry 2:4:16:4 is {colorimetry.ToString()}; BT.709 Kr {kr}, Kb {kb}");
+
 GstVideo.VideoSink.CenterRect(new GstVideo.VideoRectangle { W = 160, H = 120 }, new GstVideo.VideoRectangle { W = 320, H = 240 }, out var centered, false);
 System.Console.WriteLine($"160x120 centred in 320x240: x {centered.X}, y {centered.Y}");
 
