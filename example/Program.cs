@@ -21,6 +21,10 @@ colorimetry.FromString("2:4:16:4");
 GstVideo.Functions.VideoColorMatrixGetKrKb(GstVideo.VideoColorMatrix.Bt709, out var kr, out var kb);
 System.Console.WriteLine($"Colorimetry 2:4:16:4 is {colorimetry.ToString()}; BT.709 Kr {kr}, Kb {kb}");
 
+GstVideo.Functions.VideoCalculateDisplayRatio(out var darN, out var darD, 720, 576, 16, 15, 1, 1);
+GstVideo.Functions.VideoGuessFramerate((Gst.ClockTime) 33_333_333ul, out var fpsN, out var fpsD);
+System.Console.WriteLine($"720x576 at PAR 16/15 shows as {darN}/{darD}; 33333333 ns a frame is {fpsN}/{fpsD} fps");
+
 GstVideo.VideoSink.CenterRect(new GstVideo.VideoRectangle { W = 160, H = 120 }, new GstVideo.VideoRectangle { W = 320, H = 240 }, out var centered, false);
 System.Console.WriteLine($"160x120 centred in 320x240: x {centered.X}, y {centered.Y}");
 

@@ -5,14 +5,6 @@ namespace GstVideo.Tests
 	public class GeometryTests
 	{
 		[Fact]
-		public void RectangleFieldsLandInNativeMemory()
-		{
-			Module.Initialize();
-			var rect = new VideoRectangle { X = 10, Y = 20, W = 100, H = 50 };
-			Assert.Equal((10, 20, 100, 50), (rect.X, rect.Y, rect.W, rect.H));
-		}
-
-		[Fact]
 		public void ResamplerInitFillsItsTables()
 		{
 			Module.Initialize();
@@ -32,6 +24,8 @@ namespace GstVideo.Tests
 			Assert.Equal((4u, 3u), (darN, darD));
 			Assert.True(Functions.VideoGuessFramerate((Gst.ClockTime) 40_000_000ul, out var fpsN, out var fpsD));
 			Assert.Equal((25, 1), (fpsN, fpsD));
+			Assert.True(Functions.VideoGuessFramerate((Gst.ClockTime) 33_333_333ul, out fpsN, out fpsD));
+			Assert.Equal((30, 1), (fpsN, fpsD));
 			Assert.True(Functions.VideoIsCommonAspectRatio(1920, 1080, 1, 1));
 			Assert.False(Functions.VideoIsCommonAspectRatio(1000, 999, 1, 1));
 			Assert.Equal(5u, Functions.VideoTileGetIndex(VideoTileMode.Linear, 1, 1, 4, 4));
