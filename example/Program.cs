@@ -59,6 +59,14 @@ var decoder = GObject.Internal.InstanceWrapper.WrapHandle<GstVideo.VideoDecoder>
 System.Console.WriteLine($"theoradec is a {decoder.GetType().Name}; output state {(decoder.GetOutputState() is null ? "missing" : "set")}");
 gst_element_set_state(pipeline, 1);
 
+var touch = GstVideo.NavigationHelper.EventNewTouchDown(1, 12, 34, 0.5, GstVideo.NavigationModifierType.None);
+GstVideo.NavigationHelper.EventParseTouchEvent(touch, out var touchId, out var touchX, out var touchY, out var pressure);
+System.Console.WriteLine($"Touch-down event parsed back: id {touchId} at ({touchX}, {touchY}), pressure {pressure}");
+
+var flip = GObject.Internal.InstanceWrapper.WrapHandle<GstVideo.VideoDirectionHelper>(gst_object_ref_sink(gst_element_factory_make("videoflip", null)), true);
+flip.VideoDirection = GstVideo.VideoOrientationMethod._90r;
+System.Console.WriteLine($"videoflip direction: {flip.VideoDirection}");
+
 static Gst.Buffer Buffer(byte[] contents)
 {
 	var buffer = gst_buffer_new_allocate(System.IntPtr.Zero, (nuint) contents.Length, System.IntPtr.Zero);
@@ -80,3 +88,7 @@ static extern int gst_element_set_state(System.IntPtr element, int state);
 static extern int gst_element_get_state(System.IntPtr element, out int state, out int pending, ulong timeout);
 [System.Runtime.InteropServices.DllImport("libgstreamer-1.0.so.0")]
 static extern System.IntPtr gst_bin_get_by_name(System.IntPtr bin, string name);
+[System.Runtime.InteropServices.DllImport("libgstreamer-1.0.so.0")]
+static extern System.IntPtr gst_element_factory_make(string factory, string? name);
+[System.Runtime.InteropServices.DllImport("libgstreamer-1.0.so.0")]
+static extern System.IntPtr gst_object_ref_sink(System.IntPtr element);

@@ -26,6 +26,12 @@ namespace GstVideo.Tests
 		private static extern int gst_element_get_state(IntPtr element, out int state, out int pending, ulong timeout);
 
 		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_element_get_bus(IntPtr element);
+
+		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_bus_pop_filtered(IntPtr bus, int types);
+
+		[DllImport("libgstreamer-1.0.so.0")]
 		private static extern IntPtr gst_element_get_static_pad(IntPtr element, string name);
 
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
@@ -35,6 +41,8 @@ namespace GstVideo.Tests
 		private static extern ulong gst_pad_add_probe(IntPtr pad, int mask, PadProbe callback, IntPtr userData, IntPtr destroy);
 
 		private const int ProbeEventUpstream = 1 << 7;
+
+		private const int ElementMessage = 1 << 15;
 
 		internal static IntPtr Element(string factory) => gst_object_ref_sink(gst_element_factory_make(factory, null));
 
@@ -78,6 +86,12 @@ namespace GstVideo.Tests
 			Assert.Equal(NavigationEventType.MouseButtonPress, seen);
 			navigation.SendEventSimple(Functions.NavigationEventNewKeyPress("Return", NavigationModifierType.None)!);
 			Assert.Equal(NavigationEventType.KeyPress, seen);
+			navigation.SendKeyEvent("key-release", "a");
+			Assert.Equal(NavigationEventType.KeyRelease, seen);
+			navigation.SendCommand(NavigationCommand.Menu1);
+			Assert.Equal(NavigationEventType.Command, seen);
+			navigation.SendMouseScrollEvent(1, 2, 0, 1);
+			Assert.Equal(NavigationEventType.MouseScroll, seen);
 			Stop(pipeline);
 		}
 
@@ -91,6 +105,15 @@ namespace GstVideo.Tests
 			Assert.False(overlay.SetRenderRectangle(0, 0, 160, 120));
 			overlay.HandleEvents(false);
 			overlay.Expose();
+			overlay.SetWindowHandle(0);
+			var bus = gst_element_get_bus(pipeline);
+			while (gst_bus_pop_filtered(bus, ElementMessage) != IntPtr.Zero) { }
+			overlay.PrepareWindowHandle();
+			Assert.True(Functions.IsVideoOverlayPrepareWindowHandleMessage(new Gst.Message(new Gst.Internal.MessageOwnedHandle(gst_bus_pop_filtered(bus, ElementMessage)))));
+			overlay.GotWindowHandle(42);
+			var got = gst_bus_pop_filtered(bus, ElementMessage);
+			Assert.NotEqual(IntPtr.Zero, got);
+			Assert.False(Functions.IsVideoOverlayPrepareWindowHandleMessage(new Gst.Message(new Gst.Internal.MessageOwnedHandle(got))));
 			var message = Functions.NavigationMessageNewMouseOver(GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(sink, false), true)!;
 			Assert.False(Functions.IsVideoOverlayPrepareWindowHandleMessage(message));
 			Assert.Equal(NavigationMessageType.MouseOver, NavigationHelper.MessageGetType(message));
