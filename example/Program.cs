@@ -59,6 +59,13 @@ var decoder = GObject.Internal.InstanceWrapper.WrapHandle<GstVideo.VideoDecoder>
 System.Console.WriteLine($"theoradec is a {decoder.GetType().Name}; output state {(decoder.GetOutputState() is null ? "missing" : "set")}");
 gst_element_set_state(pipeline, 1);
 
+var keyUnit = GstVideo.Functions.VideoEventNewUpstreamForceKeyUnit((Gst.ClockTime) 5000ul, true, 3);
+GstVideo.Functions.VideoEventParseUpstreamForceKeyUnit(keyUnit, out var keyUnitTime, out var allHeaders, out var keyUnitCount);
+System.Console.WriteLine($"Force-key-unit event parsed back: running time {(ulong) keyUnitTime}, all headers {allHeaders}, count {keyUnitCount}");
+var tagged = Buffer(new byte[16]);
+var bar = GstVideo.Functions.BufferAddVideoBarMeta(tagged, 0, true, 12, 34);
+System.Console.WriteLine($"Bar meta read back: letterbox {bar.IsLetterbox}, bars {bar.BarData1} and {bar.BarData2}");
+
 var touch = GstVideo.NavigationHelper.EventNewTouchDown(1, 12, 34, 0.5, GstVideo.NavigationModifierType.None);
 GstVideo.NavigationHelper.EventParseTouchEvent(touch, out var touchId, out var touchX, out var touchY, out var pressure);
 System.Console.WriteLine($"Touch-down event parsed back: id {touchId} at ({touchX}, {touchY}), pressure {pressure}");

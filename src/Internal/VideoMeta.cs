@@ -27,8 +27,11 @@ namespace GstVideo.Internal {
 		public static extern bool Map(VideoMetaHandle meta, uint plane, Gst.Internal.MapInfoHandle info, out IntPtr data, out int stride, Gst.MapFlags flags);
 
 		[DllImport("GstVideo", EntryPoint = "gst_video_meta_set_alignment")]
+		private static extern bool SetAlignment(VideoMetaHandle meta, VideoAlignmentData alignment);
+
+		/// <summary>The native call takes the alignment by value, so the record is read from its handle.</summary>
 		[Version("1.18")]
-		public static extern bool SetAlignment(VideoMetaHandle meta, VideoAlignmentHandle alignment);
+		public static bool SetAlignment(VideoMetaHandle meta, VideoAlignmentHandle alignment) => SetAlignment(meta, Marshal.PtrToStructure<VideoAlignmentData>(alignment.DangerousGetHandle()));
 
 		[DllImport("GstVideo", EntryPoint = "gst_video_meta_unmap")]
 		public static extern bool Unmap(VideoMetaHandle meta, uint plane, Gst.Internal.MapInfoHandle info);

@@ -22,6 +22,7 @@ namespace GstVideo.Tests
 			Assert.False(Functions.VideoEventIsForceKeyUnit(still));
 			Assert.True(Functions.VideoEventParseStillFrame(still, out var inStill));
 			Assert.True(inStill);
+			Assert.False(Functions.VideoEventParseStillFrame(Functions.NavigationEventNewTouchFrame(NavigationModifierType.None)!, out _));
 		}
 
 		[Fact]

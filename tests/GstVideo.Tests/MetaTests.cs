@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Xunit;
 
 namespace GstVideo.Tests
@@ -21,11 +23,10 @@ namespace GstVideo.Tests
 			Assert.NotEqual(0, data);
 			Assert.Equal(160, stride);
 			Assert.True(meta.GetUnmap(1, map));
+			Assert.True(meta.SetAlignment(new VideoAlignment()));
 			Assert.True(Functions.VideoFrameMapId(out var frame, info, buffer, meta.Id, Gst.MapFlags.Read));
 			Assert.Equal(meta.Id, frame.Handle.GetId());
 			frame.Unmap();
-			Assert.NotEqual(0ul, (ulong) (nuint) Functions.VideoMetaApiGetType());
-			Assert.False(VideoMeta.GetInfo().Handle.IsInvalid);
 		}
 
 		[Fact]
@@ -43,6 +44,37 @@ namespace GstVideo.Tests
 			Assert.Equal((1u, 2u, 30u, 40u), (roi.X, roi.Y, roi.W, roi.H));
 			Assert.Equal(30u, Functions.BufferGetVideoRegionOfInterestMetaId(buffer, roi.Id)!.W);
 			Assert.Null(Functions.BufferGetVideoRegionOfInterestMetaId(buffer, roi.Id + 1));
+			roi.AddParam(Native.Structure("detection"));
+			Assert.NotNull(roi.GetParam("detection"));
+			Assert.Null(roi.GetParam("tracking"));
+
+			Assert.NotNull(Functions.BufferAddVideoCodecAlphaMeta(buffer, Native.Buffer(new byte[4])));
+			var tc = VideoTimeCode.NewEmpty();
+			tc.Init(25, 1, null, VideoTimeCodeFlags.None, 1, 2, 3, 4, 0);
+			Assert.NotNull(Functions.BufferAddVideoTimeCodeMeta(buffer, tc));
+			Assert.Null(Functions.BufferAddVideoTimeCodeMeta(buffer, VideoTimeCode.NewEmpty()));
+
+			// "MISPmicrosectime", then a status byte and eight time stamp bytes with a 0xff after each pair.
+			var uuid = "MISPmicrosectime"u8.ToArray();
+			var data = new byte[] { 0x1f, 0, 0, 0xff, 0, 0, 0xff, 0, 1, 0xff, 0x02, 0x03 };
+			var sei = Functions.BufferAddVideoSeiUserDataUnregisteredMeta(buffer, ref uuid[0], ref data[0], (nuint) data.Length);
+			Assert.True(Functions.VideoSeiUserDataUnregisteredParsePrecisionTimeStamp(sei, out var status, out var stamp));
+			Assert.Equal((0x1f, 0x10203ul), (status, stamp));
+			uuid[0] = 0;
+			sei = Functions.BufferAddVideoSeiUserDataUnregisteredMeta(buffer, ref uuid[0], ref data[0], (nuint) data.Length);
+			Assert.False(Functions.VideoSeiUserDataUnregisteredParsePrecisionTimeStamp(sei, out _, out _));
+		}
+
+		[Fact]
+		public void EachMetaHasItsOwnApiTypeAndInfo()
+		{
+			Module.Initialize();
+			var types = new[] { Functions.VideoAfdMetaApiGetType(), Functions.VideoAffineTransformationMetaApiGetType(), Functions.VideoBarMetaApiGetType(), Functions.VideoCaptionMetaApiGetType(), Functions.VideoCodecAlphaMetaApiGetType(), Functions.VideoCropMetaApiGetType(), Functions.VideoGlTextureUploadMetaApiGetType(), Functions.VideoMetaApiGetType(), Functions.VideoOverlayCompositionMetaApiGetType(), Functions.VideoRegionOfInterestMetaApiGetType(), Functions.VideoSeiUserDataUnregisteredMetaApiGetType(), Functions.VideoTimeCodeMetaApiGetType() };
+			Assert.Equal(types.Length, types.Select(t => (nuint) t).Where(t => t != 0).Distinct().Count());
+			foreach (var info in new[] { VideoCropMeta.GetInfo(), VideoAffineTransformationMeta.GetInfo(), VideoCodecAlphaMeta.GetInfo(), VideoRegionOfInterestMeta.GetInfo(), VideoSEIUserDataUnregisteredMeta.GetInfo(), VideoTimeCodeMeta.GetInfo(), VideoOverlayCompositionMeta.GetInfo(), VideoMeta.GetInfo() })
+				Assert.False(info.Handle.IsInvalid);
+			Assert.NotEqual(0u, VideoMetaTransform.ScaleGetQuark().Value);
+			Assert.Throws<EntryPointNotFoundException>(() => Functions.AncillaryMetaApiGetType());
 		}
 	}
 }
