@@ -23,8 +23,8 @@ namespace GstVideo.Tests
 			Assert.NotNull(pad.ConverterConfig);
 			pad.SetNeedsAlpha(true);
 			pad.UpdateConversionInfo();
-			if (pad.HasCurrentBuffer())
-				Assert.NotNull(pad.GetCurrentBuffer());
+			Assert.True(pad.HasCurrentBuffer());
+			Assert.False(pad.GetCurrentBuffer().Handle.IsInvalid);
 			ElementInterfaceTests.Stop(pipeline);
 		}
 	}

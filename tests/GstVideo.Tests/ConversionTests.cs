@@ -86,6 +86,39 @@ namespace GstVideo.Tests
 		}
 
 		[Fact]
+		public void ScalersKeepASolidGreyLevel()
+		{
+			Module.Initialize();
+			var src = Marshal.AllocHGlobal(16);
+			var dest = Marshal.AllocHGlobal(4);
+			var lines = Marshal.AllocHGlobal(2 * IntPtr.Size);
+			Marshal.Copy(Enumerable.Repeat((byte) 100, 16).ToArray(), 0, src, 16);
+			var hscale = VideoScaler.New(VideoResamplerMethod.Linear, VideoScalerFlags.None, 2, 4, 2, null);
+			var vscale = VideoScaler.New(VideoResamplerMethod.Linear, VideoScalerFlags.None, 2, 4, 2, null);
+			var level = new byte[4];
+
+			hscale.Horizontal(VideoFormat.Gray8, src, dest, 0, 2);
+			Marshal.Copy(dest, level, 0, 2);
+			Assert.Equal(new byte[] { 100, 100 }, level[..2]);
+
+			vscale.GetCoeff(0, out var first, out var taps);
+			for (var i = 0; i < (int) taps; i++)
+				Marshal.WriteIntPtr(lines, i * IntPtr.Size, src + 4 * (int) (first + (uint) i));
+			Marshal.WriteInt16(dest, 0);
+			vscale.Vertical(VideoFormat.Gray8, lines, dest, 0, 2);
+			Marshal.Copy(dest, level, 0, 2);
+			Assert.Equal(new byte[] { 100, 100 }, level[..2]);
+
+			Marshal.WriteInt32(dest, 0);
+			hscale.TwoD(vscale, VideoFormat.Gray8, src, 4, dest, 2, 0, 0, 2, 2);
+			Marshal.Copy(dest, level, 0, 4);
+			Assert.Equal(new byte[] { 100, 100, 100, 100 }, level);
+			Marshal.FreeHGlobal(src);
+			Marshal.FreeHGlobal(dest);
+			Marshal.FreeHGlobal(lines);
+		}
+
+		[Fact]
 		public void ScalerDitherAndChromaResampleAreBuilt()
 		{
 			Module.Initialize();

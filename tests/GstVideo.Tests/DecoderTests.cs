@@ -23,6 +23,10 @@ namespace GstVideo.Tests
 			decoder.GetLatency(out var min, out var max);
 			Assert.Equal((1000ul, 2000ul), ((ulong) min, (ulong) max));
 			Assert.NotNull(decoder.GetBufferPool());
+			decoder.SetEstimateRate(true);
+			decoder.SetNeedsFormat(true);
+			decoder.SetSubframeMode(true);
+			Assert.Equal((1, true, true), (decoder.GetEstimateRate(), decoder.GetNeedsFormat(), decoder.GetSubframeMode()));
 			ElementInterfaceTests.Stop(pipeline);
 		}
 
