@@ -128,8 +128,12 @@ namespace GstVideo.Tests
 			Assert.Equal(2u, nTaps);
 			Assert.InRange(inOffset, 1u, 3u);
 
-			uint quantizer = 1;
-			VideoDither.New(VideoDitherMethod.None, VideoDitherFlags.None, VideoFormat.Argb64, ref quantizer, 320).Line(IntPtr.Zero, 0, 0, 0);
+			var quantizers = new uint[] { 256, 256, 256, 256 };
+			var pixel = Marshal.AllocHGlobal(8);
+			Marshal.Copy(new short[] { 0x1234, 0x1234, 0x1234, 0x1234 }, 0, pixel, 4);
+			VideoDither.New(VideoDitherMethod.Bayer, VideoDitherFlags.None, VideoFormat.Argb64, ref quantizers[0], 1).Line(pixel, 0, 0, 1);
+			Assert.Equal(0, Marshal.ReadInt16(pixel, 2) & 0xff);
+			Marshal.FreeHGlobal(pixel);
 
 			var resample = VideoChromaResample.New(VideoChromaMethod.Linear, VideoChromaSite.Mpeg2, VideoChromaFlags.None, VideoFormat.Ayuv, -1, -1);
 			resample.GetInfo(out var nLines, out _);

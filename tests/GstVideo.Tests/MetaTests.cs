@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Xunit;
 
 namespace GstVideo.Tests
@@ -69,10 +70,25 @@ namespace GstVideo.Tests
 		public void EachMetaHasItsOwnApiTypeAndInfo()
 		{
 			Module.Initialize();
-			var types = new[] { Functions.VideoAfdMetaApiGetType(), Functions.VideoAffineTransformationMetaApiGetType(), Functions.VideoBarMetaApiGetType(), Functions.VideoCaptionMetaApiGetType(), Functions.VideoCodecAlphaMetaApiGetType(), Functions.VideoCropMetaApiGetType(), Functions.VideoGlTextureUploadMetaApiGetType(), Functions.VideoMetaApiGetType(), Functions.VideoOverlayCompositionMetaApiGetType(), Functions.VideoRegionOfInterestMetaApiGetType(), Functions.VideoSeiUserDataUnregisteredMetaApiGetType(), Functions.VideoTimeCodeMetaApiGetType() };
-			Assert.Equal(types.Length, types.Select(t => (nuint) t).Where(t => t != 0).Distinct().Count());
-			foreach (var info in new[] { VideoCropMeta.GetInfo(), VideoAffineTransformationMeta.GetInfo(), VideoCodecAlphaMeta.GetInfo(), VideoRegionOfInterestMeta.GetInfo(), VideoSEIUserDataUnregisteredMeta.GetInfo(), VideoTimeCodeMeta.GetInfo(), VideoOverlayCompositionMeta.GetInfo(), VideoMeta.GetInfo() })
-				Assert.False(info.Handle.IsInvalid);
+			var pairs = new (GObject.Type Api, Gst.MetaInfo Info)[]
+			{
+				(Functions.VideoAfdMetaApiGetType(), Functions.VideoAfdMetaGetInfo()),
+				(Functions.VideoAffineTransformationMetaApiGetType(), VideoAffineTransformationMeta.GetInfo()),
+				(Functions.VideoBarMetaApiGetType(), Functions.VideoBarMetaGetInfo()),
+				(Functions.VideoCaptionMetaApiGetType(), Functions.VideoCaptionMetaGetInfo()),
+				(Functions.VideoCodecAlphaMetaApiGetType(), VideoCodecAlphaMeta.GetInfo()),
+				(Functions.VideoCropMetaApiGetType(), VideoCropMeta.GetInfo()),
+				(Functions.VideoGlTextureUploadMetaApiGetType(), Functions.VideoGlTextureUploadMetaGetInfo()),
+				(Functions.VideoMetaApiGetType(), VideoMeta.GetInfo()),
+				(Functions.VideoOverlayCompositionMetaApiGetType(), VideoOverlayCompositionMeta.GetInfo()),
+				(Functions.VideoRegionOfInterestMetaApiGetType(), VideoRegionOfInterestMeta.GetInfo()),
+				(Functions.VideoSeiUserDataUnregisteredMetaApiGetType(), VideoSEIUserDataUnregisteredMeta.GetInfo()),
+				(Functions.VideoTimeCodeMetaApiGetType(), VideoTimeCodeMeta.GetInfo()),
+			};
+			Assert.Equal(pairs.Length, pairs.Select(p => (nuint) p.Api).Where(t => t != 0).Distinct().Count());
+			// A GstMetaInfo starts with the API type it was registered for.
+			foreach (var (api, info) in pairs)
+				Assert.Equal((nint) (nuint) api, Marshal.ReadIntPtr(info.Handle.DangerousGetHandle()));
 			Assert.NotEqual(0u, VideoMetaTransform.ScaleGetQuark().Value);
 			Assert.Throws<EntryPointNotFoundException>(() => Functions.AncillaryMetaApiGetType());
 		}
