@@ -1,7 +1,8 @@
 /*
- * Static imports of the native navigation interface: its type, the send functions an element that
- * implements it answers, and the helpers that build and parse navigation events, messages and
- * queries. New events, messages and queries belong to the caller.
+ * Static imports of the native navigation interface: its type and the send functions an element
+ * that implements it answers. The helpers that build and parse navigation events, messages and
+ * queries forward to their imports in Functions. New events, messages and queries belong to the
+ * caller.
  */
 namespace GstVideo.Internal
 {
@@ -35,132 +36,77 @@ namespace GstVideo.Internal
 		[Version("1.18")]
 		public static extern void SendMouseScrollEvent(IntPtr navigation, double x, double y, double deltaX, double deltaY);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_get_coordinates")]
-		[Version("1.22")]
-		public static extern bool EventGetCoordinates(Gst.Internal.EventHandle @event, out double x, out double y);
+		public static bool EventGetCoordinates(Gst.Internal.EventHandle @event, out double x, out double y) => Functions.NavigationEventGetCoordinates(@event, out x, out y);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_get_type")]
-		public static extern GstVideo.NavigationEventType EventGetType(Gst.Internal.EventHandle @event);
+		public static GstVideo.NavigationEventType EventGetType(Gst.Internal.EventHandle @event) => Functions.NavigationEventGetType(@event);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_command")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewCommand(GstVideo.NavigationCommand command);
+		public static Gst.Internal.EventOwnedHandle EventNewCommand(GstVideo.NavigationCommand command) => Functions.NavigationEventNewCommand(command);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_key_press")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewKeyPress(GLib.Internal.NonNullableUtf8StringHandle key, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewKeyPress(GLib.Internal.NonNullableUtf8StringHandle key, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewKeyPress(key, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_key_release")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewKeyRelease(GLib.Internal.NonNullableUtf8StringHandle key, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewKeyRelease(GLib.Internal.NonNullableUtf8StringHandle key, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewKeyRelease(key, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_mouse_button_press")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewMouseButtonPress(int button, double x, double y, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewMouseButtonPress(int button, double x, double y, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewMouseButtonPress(button, x, y, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_mouse_button_release")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewMouseButtonRelease(int button, double x, double y, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewMouseButtonRelease(int button, double x, double y, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewMouseButtonRelease(button, x, y, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_mouse_double_click")]
-		[Version("1.26")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewMouseDoubleClick(int button, double x, double y, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewMouseDoubleClick(int button, double x, double y, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewMouseDoubleClick(button, x, y, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_mouse_move")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewMouseMove(double x, double y, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewMouseMove(double x, double y, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewMouseMove(x, y, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_mouse_scroll")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewMouseScroll(double x, double y, double deltaX, double deltaY, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewMouseScroll(double x, double y, double deltaX, double deltaY, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewMouseScroll(x, y, deltaX, deltaY, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_touch_cancel")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewTouchCancel(GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewTouchCancel(GstVideo.NavigationModifierType state) => Functions.NavigationEventNewTouchCancel(state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_touch_down")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewTouchDown(uint identifier, double x, double y, double pressure, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewTouchDown(uint identifier, double x, double y, double pressure, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewTouchDown(identifier, x, y, pressure, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_touch_frame")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewTouchFrame(GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewTouchFrame(GstVideo.NavigationModifierType state) => Functions.NavigationEventNewTouchFrame(state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_touch_motion")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewTouchMotion(uint identifier, double x, double y, double pressure, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewTouchMotion(uint identifier, double x, double y, double pressure, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewTouchMotion(identifier, x, y, pressure, state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_new_touch_up")]
-		[Version("1.22")]
-		public static extern Gst.Internal.EventOwnedHandle EventNewTouchUp(uint identifier, double x, double y, GstVideo.NavigationModifierType state);
+		public static Gst.Internal.EventOwnedHandle EventNewTouchUp(uint identifier, double x, double y, GstVideo.NavigationModifierType state) => Functions.NavigationEventNewTouchUp(identifier, x, y, state);
 
 		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_parse_key_event")]
 		public static extern bool EventParseKeyEvent(Gst.Internal.EventHandle @event, out GLib.Internal.NonNullableUtf8StringUnownedHandle key);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_parse_modifier_state")]
-		[Version("1.22")]
-		public static extern bool EventParseModifierState(Gst.Internal.EventHandle @event, ref GstVideo.NavigationModifierType state);
+		public static bool EventParseModifierState(Gst.Internal.EventHandle @event, ref GstVideo.NavigationModifierType state) => Functions.NavigationEventParseModifierState(@event, ref state);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_parse_mouse_button_event")]
-		public static extern bool EventParseMouseButtonEvent(Gst.Internal.EventHandle @event, out int button, out double x, out double y);
+		public static bool EventParseMouseButtonEvent(Gst.Internal.EventHandle @event, out int button, out double x, out double y) => Functions.NavigationEventParseMouseButtonEvent(@event, out button, out x, out y);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_parse_mouse_move_event")]
-		public static extern bool EventParseMouseMoveEvent(Gst.Internal.EventHandle @event, out double x, out double y);
+		public static bool EventParseMouseMoveEvent(Gst.Internal.EventHandle @event, out double x, out double y) => Functions.NavigationEventParseMouseMoveEvent(@event, out x, out y);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_parse_mouse_scroll_event")]
-		[Version("1.18")]
-		public static extern bool EventParseMouseScrollEvent(Gst.Internal.EventHandle @event, out double x, out double y, out double deltaX, out double deltaY);
+		public static bool EventParseMouseScrollEvent(Gst.Internal.EventHandle @event, out double x, out double y, out double deltaX, out double deltaY) => Functions.NavigationEventParseMouseScrollEvent(@event, out x, out y, out deltaX, out deltaY);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_parse_touch_event")]
-		[Version("1.22")]
-		public static extern bool EventParseTouchEvent(Gst.Internal.EventHandle @event, out uint identifier, out double x, out double y, out double pressure);
+		public static bool EventParseTouchEvent(Gst.Internal.EventHandle @event, out uint identifier, out double x, out double y, out double pressure) => Functions.NavigationEventParseTouchEvent(@event, out identifier, out x, out y, out pressure);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_parse_touch_up_event")]
-		[Version("1.22")]
-		public static extern bool EventParseTouchUpEvent(Gst.Internal.EventHandle @event, out uint identifier, out double x, out double y);
+		public static bool EventParseTouchUpEvent(Gst.Internal.EventHandle @event, out uint identifier, out double x, out double y) => Functions.NavigationEventParseTouchUpEvent(@event, out identifier, out x, out y);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_event_set_coordinates")]
-		[Version("1.22")]
-		public static extern bool EventSetCoordinates(Gst.Internal.EventHandle @event, double x, double y);
+		public static bool EventSetCoordinates(Gst.Internal.EventHandle @event, double x, double y) => Functions.NavigationEventSetCoordinates(@event, x, y);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_message_get_type")]
-		public static extern GstVideo.NavigationMessageType MessageGetType(Gst.Internal.MessageHandle message);
+		public static GstVideo.NavigationMessageType MessageGetType(Gst.Internal.MessageHandle message) => Functions.NavigationMessageGetType(message);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_message_new_angles_changed")]
-		public static extern Gst.Internal.MessageOwnedHandle MessageNewAnglesChanged(IntPtr src, uint curAngle, uint nAngles);
+		public static Gst.Internal.MessageOwnedHandle MessageNewAnglesChanged(IntPtr src, uint curAngle, uint nAngles) => Functions.NavigationMessageNewAnglesChanged(src, curAngle, nAngles);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_message_new_commands_changed")]
-		public static extern Gst.Internal.MessageOwnedHandle MessageNewCommandsChanged(IntPtr src);
+		public static Gst.Internal.MessageOwnedHandle MessageNewCommandsChanged(IntPtr src) => Functions.NavigationMessageNewCommandsChanged(src);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_message_new_event")]
-		[Version("1.6")]
-		public static extern Gst.Internal.MessageOwnedHandle MessageNewEvent(IntPtr src, Gst.Internal.EventHandle @event);
+		public static Gst.Internal.MessageOwnedHandle MessageNewEvent(IntPtr src, Gst.Internal.EventHandle @event) => Functions.NavigationMessageNewEvent(src, @event);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_message_new_mouse_over")]
-		public static extern Gst.Internal.MessageOwnedHandle MessageNewMouseOver(IntPtr src, bool active);
+		public static Gst.Internal.MessageOwnedHandle MessageNewMouseOver(IntPtr src, bool active) => Functions.NavigationMessageNewMouseOver(src, active);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_message_parse_angles_changed")]
-		public static extern bool MessageParseAnglesChanged(Gst.Internal.MessageHandle message, out uint curAngle, out uint nAngles);
+		public static bool MessageParseAnglesChanged(Gst.Internal.MessageHandle message, out uint curAngle, out uint nAngles) => Functions.NavigationMessageParseAnglesChanged(message, out curAngle, out nAngles);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_message_parse_mouse_over")]
-		public static extern bool MessageParseMouseOver(Gst.Internal.MessageHandle message, out bool active);
+		public static bool MessageParseMouseOver(Gst.Internal.MessageHandle message, out bool active) => Functions.NavigationMessageParseMouseOver(message, out active);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_query_get_type")]
-		public static extern GstVideo.NavigationQueryType QueryGetType(Gst.Internal.QueryHandle query);
+		public static GstVideo.NavigationQueryType QueryGetType(Gst.Internal.QueryHandle query) => Functions.NavigationQueryGetType(query);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_query_new_angles")]
-		public static extern Gst.Internal.QueryOwnedHandle QueryNewAngles();
+		public static Gst.Internal.QueryOwnedHandle QueryNewAngles() => Functions.NavigationQueryNewAngles();
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_query_new_commands")]
-		public static extern Gst.Internal.QueryOwnedHandle QueryNewCommands();
+		public static Gst.Internal.QueryOwnedHandle QueryNewCommands() => Functions.NavigationQueryNewCommands();
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_query_parse_angles")]
-		public static extern bool QueryParseAngles(Gst.Internal.QueryHandle query, out uint curAngle, out uint nAngles);
+		public static bool QueryParseAngles(Gst.Internal.QueryHandle query, out uint curAngle, out uint nAngles) => Functions.NavigationQueryParseAngles(query, out curAngle, out nAngles);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_query_parse_commands_length")]
-		public static extern bool QueryParseCommandsLength(Gst.Internal.QueryHandle query, out uint nCmds);
+		public static bool QueryParseCommandsLength(Gst.Internal.QueryHandle query, out uint nCmds) => Functions.NavigationQueryParseCommandsLength(query, out nCmds);
 
-		[DllImport("GstVideo", EntryPoint = "gst_navigation_query_set_angles")]
-		public static extern void QuerySetAngles(Gst.Internal.QueryHandle query, uint curAngle, uint nAngles);
+		public static void QuerySetAngles(Gst.Internal.QueryHandle query, uint curAngle, uint nAngles) => Functions.NavigationQuerySetAngles(query, curAngle, nAngles);
 	}
 }
