@@ -334,7 +334,7 @@ namespace GstVideo
 
         public void SendEvent(Gst.Structure structure)
         {
-            Internal.Navigation.SendEvent(Handle.DangerousGetHandle(), structure.Handle);
+            Internal.Navigation.SendEvent(Handle.DangerousGetHandle(), structure.Handle.UnownedCopy());
         }
 
         /// <summary>

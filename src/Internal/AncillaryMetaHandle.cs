@@ -1,6 +1,5 @@
 /*
- * Gives managed access to a native AncillaryMeta record. Every getter loads the whole record and returns
- * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * Gives managed access to a native AncillaryMeta record. The owned variant
  * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free; the unowned variant views memory owned elsewhere.
  */
 using System;
@@ -16,15 +15,6 @@ namespace GstVideo.Internal
 		public bool Equals (AncillaryMetaHandle other) => other is not null && handle == other.handle;
 		public override bool Equals (object obj) => obj is AncillaryMetaHandle other && Equals (other);
 		public override int GetHashCode () => handle.GetHashCode ();
-
-		private AncillaryMetaData Read ()
-		{
-			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			return Marshal.PtrToStructure<AncillaryMetaData> (handle);
-		}
-
-		private void Write (AncillaryMetaData data) => Marshal.StructureToPtr (data, handle, false);
-
 
 		/// <summary>A copy in GLib memory that the returned handle owns.</summary>
 		public AncillaryMetaOwnedHandle Copy () => new AncillaryMetaOwnedHandle (GLib.Functions.Memdup2 (handle, (nuint) Marshal.SizeOf<AncillaryMetaData> ()));

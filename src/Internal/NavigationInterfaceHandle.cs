@@ -1,6 +1,5 @@
 /*
- * Gives managed access to a native NavigationInterface record. Every getter loads the whole record and returns
- * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * Gives managed access to a native NavigationInterface record. The owned variant
  * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free.
  */
 using System;
@@ -16,15 +15,6 @@ namespace GstVideo.Internal
 		public bool Equals (NavigationInterfaceHandle other) => other is not null && handle == other.handle;
 		public override bool Equals (object obj) => obj is NavigationInterfaceHandle other && Equals (other);
 		public override int GetHashCode () => handle.GetHashCode ();
-
-		private NavigationInterfaceData Read ()
-		{
-			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			return Marshal.PtrToStructure<NavigationInterfaceData> (handle);
-		}
-
-		private void Write (NavigationInterfaceData data) => Marshal.StructureToPtr (data, handle, false);
-
 	}
 
 	public class NavigationInterfaceOwnedHandle : NavigationInterfaceHandle

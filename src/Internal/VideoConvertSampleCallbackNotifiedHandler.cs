@@ -1,8 +1,8 @@
 /*
  * Adapts a managed sample-conversion callback for native code and keeps it reachable until
- * GLib calls DestroyNotify, like the notified handlers in GeneratedWrappers.cs. The sample and
- * error are borrowed from native code, so the managed side gets its own reference to the
- * sample and its own copy of the error; a null pointer becomes null.
+ * GLib calls DestroyNotify, like the notified handlers in GeneratedWrappers.cs. Native code hands
+ * the callback its own reference to the sample and the error, so the managed objects own them;
+ * a null pointer becomes null.
  */
 namespace GstVideo.Internal {
     using System;
@@ -35,10 +35,9 @@ namespace GstVideo.Internal {
         }
 
         private void CallbackInvoker(IntPtr sample, IntPtr error, IntPtr userData) {
-            // Both pointers are borrowed (transfer none): the sample gets an added reference and
-            // the error is copied, so the managed objects outlive the native call.
-            var managedsample = (sample == IntPtr.Zero) ? null : new Gst.Sample(new Gst.Internal.SampleUnownedHandle(sample).OwnedCopy());
-            var managederror = (error == IntPtr.Zero) ? null : new GLib.GException(new GLib.Internal.ErrorUnownedHandle(error).OwnedCopy());
+            // Both pointers are handed over (transfer full): the managed objects release them.
+            var managedsample = (sample == IntPtr.Zero) ? null : new Gst.Sample(new Gst.Internal.SampleOwnedHandle(sample));
+            var managederror = (error == IntPtr.Zero) ? null : new GLib.GException(new GLib.Internal.ErrorOwnedHandle(error));
             this.managedCallback(managedsample, managederror);
         }
     }

@@ -1,6 +1,5 @@
 /*
- * Gives managed access to a native VideoMetaTransform record. Every getter loads the whole record and returns
- * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * Gives managed access to a native VideoMetaTransform record. The owned variant
  * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free.
  */
 using System;
@@ -16,15 +15,6 @@ namespace GstVideo.Internal
 		public bool Equals (VideoMetaTransformHandle other) => other is not null && handle == other.handle;
 		public override bool Equals (object obj) => obj is VideoMetaTransformHandle other && Equals (other);
 		public override int GetHashCode () => handle.GetHashCode ();
-
-		private VideoMetaTransformData Read ()
-		{
-			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			return Marshal.PtrToStructure<VideoMetaTransformData> (handle);
-		}
-
-		private void Write (VideoMetaTransformData data) => Marshal.StructureToPtr (data, handle, false);
-
 	}
 
 	public class VideoMetaTransformOwnedHandle : VideoMetaTransformHandle

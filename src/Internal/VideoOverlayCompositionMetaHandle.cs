@@ -1,6 +1,5 @@
 /*
- * Gives managed access to a native VideoOverlayCompositionMeta record. Every getter loads the whole record and returns
- * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * Gives managed access to a native VideoOverlayCompositionMeta record. The owned variant
  * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free; the unowned variant views memory owned elsewhere.
  */
 using System;
@@ -16,15 +15,6 @@ namespace GstVideo.Internal
 		public bool Equals (VideoOverlayCompositionMetaHandle other) => other is not null && handle == other.handle;
 		public override bool Equals (object obj) => obj is VideoOverlayCompositionMetaHandle other && Equals (other);
 		public override int GetHashCode () => handle.GetHashCode ();
-
-		private VideoOverlayCompositionMetaData Read ()
-		{
-			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			return Marshal.PtrToStructure<VideoOverlayCompositionMetaData> (handle);
-		}
-
-		private void Write (VideoOverlayCompositionMetaData data) => Marshal.StructureToPtr (data, handle, false);
-
 
 		/// <summary>A copy in GLib memory that the returned handle owns.</summary>
 		public VideoOverlayCompositionMetaOwnedHandle Copy () => new VideoOverlayCompositionMetaOwnedHandle (GLib.Functions.Memdup2 (handle, (nuint) Marshal.SizeOf<VideoOverlayCompositionMetaData> ()));

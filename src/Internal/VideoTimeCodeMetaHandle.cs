@@ -1,6 +1,5 @@
 /*
- * Gives managed access to a native VideoTimeCodeMeta record. Every getter loads the whole record and returns
- * one field; every setter loads it, replaces one field and writes it all back. The owned variant
+ * Gives managed access to a native VideoTimeCodeMeta record. The owned variant
  * holds GLib memory from Malloc or Memdup2 and frees it with GLib Free; the unowned variant views memory owned elsewhere.
  */
 using System;
@@ -16,15 +15,6 @@ namespace GstVideo.Internal
 		public bool Equals (VideoTimeCodeMetaHandle other) => other is not null && handle == other.handle;
 		public override bool Equals (object obj) => obj is VideoTimeCodeMetaHandle other && Equals (other);
 		public override int GetHashCode () => handle.GetHashCode ();
-
-		private VideoTimeCodeMetaData Read ()
-		{
-			if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			return Marshal.PtrToStructure<VideoTimeCodeMetaData> (handle);
-		}
-
-		private void Write (VideoTimeCodeMetaData data) => Marshal.StructureToPtr (data, handle, false);
-
 
 		/// <summary>A copy in GLib memory that the returned handle owns.</summary>
 		public VideoTimeCodeMetaOwnedHandle Copy () => new VideoTimeCodeMetaOwnedHandle (GLib.Functions.Memdup2 (handle, (nuint) Marshal.SizeOf<VideoTimeCodeMetaData> ()));

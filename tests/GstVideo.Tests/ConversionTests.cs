@@ -33,12 +33,19 @@ namespace GstVideo.Tests
 			Assert.Equal(new byte[] { 0x89, (byte) 'P', (byte) 'N', (byte) 'G' }, Native.Bytes(Native.Buffer(png!), 4));
 
 			(Gst.Sample? Sample, GLib.GException? Error)? done = null;
-			Functions.VideoConvertSampleAsync(Solid(rgba), Native.Caps("video/x-raw,format=I420,width=8,height=8"), (Gst.ClockTime) 5_000_000_000ul, (sample, error) => done = (sample, error));
+			var refcount = 0;
+			Functions.VideoConvertSampleAsync(Solid(rgba), Native.Caps("video/x-raw,format=I420,width=8,height=8"), (Gst.ClockTime) 5_000_000_000ul, (sample, error) =>
+			{
+				// The callback is handed the only reference: the GstMiniObject refcount at offset 8.
+				refcount = Marshal.ReadInt32(sample!.Handle.DangerousGetHandle(), 8);
+				done = (sample, error);
+			});
 			for (var i = 0; i < 500 && done == null; i++)
 				if (!g_main_context_iteration(IntPtr.Zero, false))
 					System.Threading.Thread.Sleep(10);
 			Assert.NotNull(done?.Sample);
 			Assert.Null(done!.Value.Error);
+			Assert.Equal(1, refcount);
 			Assert.InRange(Native.Bytes(Native.Buffer(done.Value.Sample!), 1)[0], 110, 135);
 		}
 

@@ -32,6 +32,9 @@ namespace GstVideo.Tests
 		private static extern IntPtr gst_bus_pop_filtered(IntPtr bus, int types);
 
 		[DllImport("libgstreamer-1.0.so.0")]
+		private static extern IntPtr gst_event_get_structure(IntPtr @event);
+
+		[DllImport("libgstreamer-1.0.so.0")]
 		private static extern IntPtr gst_element_get_static_pad(IntPtr element, string name);
 
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
@@ -78,8 +81,12 @@ namespace GstVideo.Tests
 			Module.Initialize();
 			var (pipeline, sink) = Paused("videotestsrc name=src ! ximagesink name=sink", "sink");
 			var seen = NavigationEventType.Invalid;
-			Probe(gst_bin_get_by_name(pipeline, "src"), "src", ProbeEventUpstream,
-				info => seen = Functions.NavigationEventGetType(new Gst.Event(new Gst.Internal.EventUnownedHandle(Marshal.ReadIntPtr(info, 16)))));
+			var seenStructure = IntPtr.Zero;
+			Probe(gst_bin_get_by_name(pipeline, "src"), "src", ProbeEventUpstream, info =>
+			{
+				seen = Functions.NavigationEventGetType(new Gst.Event(new Gst.Internal.EventUnownedHandle(Marshal.ReadIntPtr(info, 16))));
+				seenStructure = gst_event_get_structure(Marshal.ReadIntPtr(info, 16));
+			});
 
 			var navigation = GObject.Internal.InstanceWrapper.WrapHandle<NavigationHelper>(sink, true);
 			navigation.SendMouseEvent("mouse-button-press", 1, 10, 20);
@@ -92,6 +99,12 @@ namespace GstVideo.Tests
 			Assert.Equal(NavigationEventType.Command, seen);
 			navigation.SendMouseScrollEvent(1, 2, 0, 1);
 			Assert.Equal(NavigationEventType.MouseScroll, seen);
+			// The native call takes over the structure it is given, so the caller's stays its own.
+			var structure = Native.Structure("application/x-gst-navigation");
+			navigation.SendEvent(structure);
+			Assert.NotEqual(IntPtr.Zero, seenStructure);
+			Assert.NotEqual(structure.Handle.DangerousGetHandle(), seenStructure);
+			structure.Handle.Dispose();
 			Stop(pipeline);
 		}
 
