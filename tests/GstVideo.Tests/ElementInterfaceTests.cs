@@ -84,8 +84,9 @@ namespace GstVideo.Tests
 			var seenStructure = IntPtr.Zero;
 			Probe(gst_bin_get_by_name(pipeline, "src"), "src", ProbeEventUpstream, info =>
 			{
-				seen = Functions.NavigationEventGetType(new Gst.Event(new Gst.Internal.EventUnownedHandle(Marshal.ReadIntPtr(info, 16))));
-				seenStructure = gst_event_get_structure(Marshal.ReadIntPtr(info, 16));
+				var @event = Marshal.ReadIntPtr(info, 16);
+				seen = Functions.NavigationEventGetType(new Gst.Event(new Gst.Internal.EventUnownedHandle(@event)));
+				seenStructure = gst_event_get_structure(@event);
 			});
 
 			var navigation = GObject.Internal.InstanceWrapper.WrapHandle<NavigationHelper>(sink, true);
@@ -101,6 +102,7 @@ namespace GstVideo.Tests
 			Assert.Equal(NavigationEventType.MouseScroll, seen);
 			// The native call takes over the structure it is given, so the caller's stays its own.
 			var structure = Native.Structure("application/x-gst-navigation");
+			seenStructure = IntPtr.Zero;
 			navigation.SendEvent(structure);
 			Assert.NotEqual(IntPtr.Zero, seenStructure);
 			Assert.NotEqual(structure.Handle.DangerousGetHandle(), seenStructure);
