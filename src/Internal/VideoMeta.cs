@@ -13,11 +13,11 @@ namespace GstVideo.Internal {
 
 		[DllImport("GstVideo", EntryPoint = "gst_video_meta_get_plane_height")]
 		[Version("1.18")]
-		public static extern bool GetPlaneHeight(VideoMetaHandle meta, ref uint planeHeight);
+		public static extern bool GetPlaneHeight(VideoMetaHandle meta, [Out] uint[] planeHeight);
 
 		[DllImport("GstVideo", EntryPoint = "gst_video_meta_get_plane_size")]
 		[Version("1.18")]
-		public static extern bool GetPlaneSize(VideoMetaHandle meta, ref UIntPtr[] planeSize);
+		public static extern bool GetPlaneSize(VideoMetaHandle meta, [Out] UIntPtr[] planeSize);
 
 		/// <summary>
 		/// A successful Map returns the plane's data pointer and stride through the out parameters;

@@ -25,6 +25,11 @@ namespace GstVideo.Tests
 			Assert.Equal(160, stride);
 			Assert.True(meta.GetUnmap(1, map));
 			Assert.True(meta.SetAlignment(new VideoAlignment()));
+			var heights = new uint[4];
+			var sizes = new UIntPtr[4];
+			Assert.True(Internal.VideoMeta.GetPlaneHeight(meta.Handle, heights) && Internal.VideoMeta.GetPlaneSize(meta.Handle, sizes));
+			Assert.Equal(new uint[] { 240, 120, 120, 0 }, heights);
+			Assert.Equal(new nuint[] { 76800, 19200, 19200, 0 }, Array.ConvertAll(sizes, p => (nuint) p));
 			Assert.True(Functions.VideoFrameMapId(out var frame, info, buffer, meta.Id, Gst.MapFlags.Read));
 			Assert.Equal(meta.Id, frame.Handle.GetId());
 			frame.Unmap();
