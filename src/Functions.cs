@@ -25,8 +25,7 @@ namespace GstVideo {
 		/// </summary>
 		public static GObject.Type AncillaryMetaApiGetType ()
 		{
-			var result = GstVideo.Internal.Functions.AncillaryMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.AncillaryMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo AncillaryMetaGetInfo ()
@@ -34,8 +33,7 @@ namespace GstVideo {
 			var result = GstVideo.Internal.Functions.AncillaryMetaGetInfo();
 			// The registration info is wrapped from result.Copy() rather than from the raw result,
 			// the same pattern every GetInfo method in this class uses.
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		[Version("1.24")]
@@ -44,8 +42,7 @@ namespace GstVideo {
 			// Attaches a new ancillary meta to the buffer behind buffer.Handle; unlike the time
 			// code variants, the result is not checked for validity before it is wrapped.
 			var result = GstVideo.Internal.Functions.BufferAddAncillaryMeta(buffer.Handle);
-			var result_managed = new GstVideo.AncillaryMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.AncillaryMeta(result.Copy());
 		}
 
 		[Version("1.18")]
@@ -54,8 +51,7 @@ namespace GstVideo {
 			// The field, spec and AFD value go to the native call unchanged; the returned meta is
 			// wrapped from its Copy().
 			var result = GstVideo.Internal.Functions.BufferAddVideoAfdMeta(buffer.Handle, field, spec, afd);
-			var result_managed = new GstVideo.VideoAFDMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoAFDMeta(result.Copy());
 		}
 
 		[Version("1.8")]
@@ -64,8 +60,7 @@ namespace GstVideo {
 			// Adds an affine transformation meta with no parameters; the caller sets the transform
 			// on the returned meta afterwards.
 			var result = GstVideo.Internal.Functions.BufferAddVideoAffineTransformationMeta(buffer.Handle);
-			var result_managed = new GstVideo.VideoAffineTransformationMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoAffineTransformationMeta(result.Copy());
 		}
 
 		[Version("1.18")]
@@ -74,8 +69,7 @@ namespace GstVideo {
 			// isLetterbox decides whether barData1 and barData2 describe top and bottom bars or
 			// left and right ones; both are passed through unconverted.
 			var result = GstVideo.Internal.Functions.BufferAddVideoBarMeta(buffer.Handle, field, isLetterbox, barData1, barData2);
-			var result_managed = new GstVideo.VideoBarMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoBarMeta(result.Copy());
 		}
 
 		[Version("1.16")]
@@ -84,8 +78,7 @@ namespace GstVideo {
 			// The span is passed as a reference to its first byte plus its length cast to nuint,
 			// so the native side reads exactly data.Length bytes starting at that reference.
 			var result = GstVideo.Internal.Functions.BufferAddVideoCaptionMeta(buffer.Handle, captionType, ref MemoryMarshal.GetReference(data), (nuint) data.Length);
-			var result_managed = new GstVideo.VideoCaptionMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoCaptionMeta(result.Copy());
 		}
 
 		[Version("1.20")]
@@ -95,8 +88,7 @@ namespace GstVideo {
 			// called on it before it is handed to the native call; the main buffer is passed as
 			// is.
 			var result = GstVideo.Internal.Functions.BufferAddVideoCodecAlphaMeta(buffer.Handle, ((Gst.Internal.BufferHandle) alphaBuffer.Handle).UnownedCopy());
-			var result_managed = new GstVideo.VideoCodecAlphaMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoCodecAlphaMeta(result.Copy());
 		}
 
 		public static GstVideo.VideoMeta BufferAddVideoMeta (Gst.Buffer buffer, GstVideo.VideoFrameFlags flags, GstVideo.VideoFormat format, uint width, uint height)
@@ -104,8 +96,7 @@ namespace GstVideo {
 			// Flags, format, width and height are forwarded as given; the meta is wrapped from
 			// result.Copy() with no validity check.
 			var result = GstVideo.Internal.Functions.BufferAddVideoMeta(buffer.Handle, flags, format, width, height);
-			var result_managed = new GstVideo.VideoMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoMeta(result.Copy());
 		}
 
 		public static GstVideo.VideoOverlayCompositionMeta BufferAddVideoOverlayCompositionMeta (Gst.Buffer buf, GstVideo.VideoOverlayComposition? comp)
@@ -113,8 +104,7 @@ namespace GstVideo {
 			// A null composition becomes the unowned null handle, so passing null attaches a meta
 			// without a composition instead of throwing on comp.Handle.
 			var result = GstVideo.Internal.Functions.BufferAddVideoOverlayCompositionMeta(buf.Handle, (comp is null) ? GstVideo.Internal.VideoOverlayCompositionUnownedHandle.NullHandle : comp.Handle);
-			var result_managed = new GstVideo.VideoOverlayCompositionMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoOverlayCompositionMeta(result.Copy());
 		}
 
 		public static GstVideo.VideoRegionOfInterestMeta BufferAddVideoRegionOfInterestMeta (Gst.Buffer buffer, string roiType, uint x, uint y, uint w, uint h)
@@ -123,8 +113,7 @@ namespace GstVideo {
 			// both the native call and the wrapping of the result have finished.
 			using var roiType_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(roiType);
 			var result = GstVideo.Internal.Functions.BufferAddVideoRegionOfInterestMeta(buffer.Handle, roiType_native, x, y, w, h);
-			var result_managed = new GstVideo.VideoRegionOfInterestMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoRegionOfInterestMeta(result.Copy());
 		}
 
 		public static GstVideo.VideoRegionOfInterestMeta BufferAddVideoRegionOfInterestMetaId (Gst.Buffer buffer, GLib.Quark roiType, uint x, uint y, uint w, uint h)
@@ -132,8 +121,7 @@ namespace GstVideo {
 			// Takes the region type as a Quark, which skips the string marshalling that the string
 			// overload above needs.
 			var result = GstVideo.Internal.Functions.BufferAddVideoRegionOfInterestMetaId(buffer.Handle, roiType, x, y, w, h);
-			var result_managed = new GstVideo.VideoRegionOfInterestMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoRegionOfInterestMeta(result.Copy());
 		}
 
 		[Version("1.22")]
@@ -143,8 +131,7 @@ namespace GstVideo {
 			// native side reads its fixed-size identifier from there; size counts only the bytes
 			// reachable from data.
 			var result = GstVideo.Internal.Functions.BufferAddVideoSeiUserDataUnregisteredMeta(buffer.Handle, ref uuid, ref data, size);
-			var result_managed = new GstVideo.VideoSEIUserDataUnregisteredMeta(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoSEIUserDataUnregisteredMeta(result.Copy());
 		}
 
 		[Version("1.10")]
@@ -156,8 +143,7 @@ namespace GstVideo {
 			// An invalid handle from the native side is mapped to null here rather than wrapped,
 			// which is why the return type is nullable.
 			if (!result.IsInvalid) {
-				var result_managed = new GstVideo.VideoTimeCodeMeta(result.Copy());
-				return result_managed;
+				return new GstVideo.VideoTimeCodeMeta(result.Copy());
 			} else
 				return null;
 		}
@@ -171,8 +157,7 @@ namespace GstVideo {
 			// As with the plain overload, an invalid result becomes null instead of a wrapper
 			// around an invalid handle.
 			if (!result.IsInvalid) {
-				var result_managed = new GstVideo.VideoTimeCodeMeta(result.Copy());
-				return result_managed;
+				return new GstVideo.VideoTimeCodeMeta(result.Copy());
 			} else
 				return null;
 		}
@@ -183,8 +168,7 @@ namespace GstVideo {
 			// handle, which maps to null below.
 			var result = GstVideo.Internal.Functions.BufferGetVideoMeta(buffer.Handle);
 			if (!result.IsInvalid) {
-				var result_managed = new GstVideo.VideoMeta(result.Copy());
-				return result_managed;
+				return new GstVideo.VideoMeta(result.Copy());
 			} else
 				return null;
 		}
@@ -195,8 +179,7 @@ namespace GstVideo {
 			// meta gives null.
 			var result = GstVideo.Internal.Functions.BufferGetVideoMetaId(buffer.Handle, id);
 			if (!result.IsInvalid) {
-				var result_managed = new GstVideo.VideoMeta(result.Copy());
-				return result_managed;
+				return new GstVideo.VideoMeta(result.Copy());
 			} else
 				return null;
 		}
@@ -207,8 +190,7 @@ namespace GstVideo {
 			// null.
 			var result = GstVideo.Internal.Functions.BufferGetVideoRegionOfInterestMetaId(buffer.Handle, id);
 			if (!result.IsInvalid) {
-				var result_managed = new GstVideo.VideoRegionOfInterestMeta(result.Copy());
-				return result_managed;
+				return new GstVideo.VideoRegionOfInterestMeta(result.Copy());
 			} else
 				return null;
 		}
@@ -217,8 +199,7 @@ namespace GstVideo {
 		{
 			// Reads the alignment stored in the pool config into the native struct behind
 			// align.Handle; the bool tells whether the config held one.
-			var result = GstVideo.Internal.Functions.BufferPoolConfigGetVideoAlignment(config.Handle, align.Handle);
-			return result;
+			return GstVideo.Internal.Functions.BufferPoolConfigGetVideoAlignment(config.Handle, align.Handle);
 		}
 
 		public static void BufferPoolConfigSetVideoAlignment (Gst.Structure config, GstVideo.VideoAlignment align)
@@ -232,8 +213,7 @@ namespace GstVideo {
 		{
 			// Lets a bus handler recognise the message that asks for a window handle before the
 			// overlay starts drawing.
-			var result = GstVideo.Internal.Functions.IsVideoOverlayPrepareWindowHandleMessage(msg.Handle);
-			return result;
+			return GstVideo.Internal.Functions.IsVideoOverlayPrepareWindowHandleMessage(msg.Handle);
 		}
 
 		[Version("1.22")]
@@ -241,16 +221,14 @@ namespace GstVideo {
 		{
 			// Both coordinates come back through out parameters; the bool reports whether the
 			// event carried coordinates at all.
-			var result = GstVideo.Internal.Functions.NavigationEventGetCoordinates(@event.Handle, out x, out y);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventGetCoordinates(@event.Handle, out x, out y);
 		}
 
 		public static GstVideo.NavigationEventType NavigationEventGetType (Gst.Event @event)
 		{
 			// Returns the navigation event kind, which tells a caller which of the Parse methods
 			// below fits the event.
-			var result = GstVideo.Internal.Functions.NavigationEventGetType(@event.Handle);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventGetType(@event.Handle);
 		}
 
 		[Version("1.22")]
@@ -259,8 +237,7 @@ namespace GstVideo {
 			// The new event is built directly from the raw result, without the Copy step the meta
 			// wrappers use, and it is not checked for validity.
 			var result = GstVideo.Internal.Functions.NavigationEventNewCommand(command);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -270,8 +247,7 @@ namespace GstVideo {
 			// returns; the native event keeps its own data.
 			using var key_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
 			var result = GstVideo.Internal.Functions.NavigationEventNewKeyPress(key_native, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -280,8 +256,7 @@ namespace GstVideo {
 			// Mirrors the key-press builder; only the native constructor differs.
 			using var key_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
 			var result = GstVideo.Internal.Functions.NavigationEventNewKeyRelease(key_native, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -289,8 +264,7 @@ namespace GstVideo {
 		{
 			// button, the position and the modifier state go to the native constructor unchanged.
 			var result = GstVideo.Internal.Functions.NavigationEventNewMouseButtonPress(button, x, y, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -298,8 +272,7 @@ namespace GstVideo {
 		{
 			// Release counterpart of the press builder above, taking the same arguments.
 			var result = GstVideo.Internal.Functions.NavigationEventNewMouseButtonRelease(button, x, y, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.26")]
@@ -307,8 +280,7 @@ namespace GstVideo {
 		{
 			// Builds a double-click event from the same arguments as a press or release.
 			var result = GstVideo.Internal.Functions.NavigationEventNewMouseDoubleClick(button, x, y, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -316,8 +288,7 @@ namespace GstVideo {
 		{
 			// Movement carries only a position and the modifier state, with no button.
 			var result = GstVideo.Internal.Functions.NavigationEventNewMouseMove(x, y, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -326,8 +297,7 @@ namespace GstVideo {
 			// deltaX and deltaY hold the scroll amounts, separate from the pointer position in x
 			// and y.
 			var result = GstVideo.Internal.Functions.NavigationEventNewMouseScroll(x, y, deltaX, deltaY, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -335,8 +305,7 @@ namespace GstVideo {
 		{
 			// Cancel and frame events carry only the modifier state, with no touch point.
 			var result = GstVideo.Internal.Functions.NavigationEventNewTouchCancel(state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -345,8 +314,7 @@ namespace GstVideo {
 			// identifier ties this point to later motion and up events for the same touch;
 			// pressure travels with the position.
 			var result = GstVideo.Internal.Functions.NavigationEventNewTouchDown(identifier, x, y, pressure, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -354,8 +322,7 @@ namespace GstVideo {
 		{
 			// Groups the touch events sent before it into one frame.
 			var result = GstVideo.Internal.Functions.NavigationEventNewTouchFrame(state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -364,8 +331,7 @@ namespace GstVideo {
 			// Same arguments as touch down; the identifier must match the one used when the touch
 			// began.
 			var result = GstVideo.Internal.Functions.NavigationEventNewTouchMotion(identifier, x, y, pressure, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		[Version("1.22")]
@@ -373,8 +339,7 @@ namespace GstVideo {
 		{
 			// Touch up has no pressure argument, unlike down and motion.
 			var result = GstVideo.Internal.Functions.NavigationEventNewTouchUp(identifier, x, y, state);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		public static bool NavigationEventParseKeyEvent (Gst.Event @event, out string key)
@@ -394,32 +359,28 @@ namespace GstVideo {
 		{
 			// state is a ref parameter, so the caller must assign it before the call, and the
 			// native side writes through the same variable.
-			var result = GstVideo.Internal.Functions.NavigationEventParseModifierState(@event.Handle, ref state);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventParseModifierState(@event.Handle, ref state);
 		}
 
 		public static bool NavigationEventParseMouseButtonEvent (Gst.Event @event, out int button, out double x, out double y)
 		{
 			// All three values come back as out parameters; the bool reports whether the event was
 			// a mouse button event.
-			var result = GstVideo.Internal.Functions.NavigationEventParseMouseButtonEvent(@event.Handle, out button, out x, out y);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventParseMouseButtonEvent(@event.Handle, out button, out x, out y);
 		}
 
 		public static bool NavigationEventParseMouseMoveEvent (Gst.Event @event, out double x, out double y)
 		{
 			// Parses the position of a mouse move event; false means the event was of another
 			// kind.
-			var result = GstVideo.Internal.Functions.NavigationEventParseMouseMoveEvent(@event.Handle, out x, out y);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventParseMouseMoveEvent(@event.Handle, out x, out y);
 		}
 
 		[Version("1.18")]
 		public static bool NavigationEventParseMouseScrollEvent (Gst.Event @event, out double x, out double y, out double deltaX, out double deltaY)
 		{
 			// Returns the pointer position and the two scroll deltas, plus whether parsing worked.
-			var result = GstVideo.Internal.Functions.NavigationEventParseMouseScrollEvent(@event.Handle, out x, out y, out deltaX, out deltaY);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventParseMouseScrollEvent(@event.Handle, out x, out y, out deltaX, out deltaY);
 		}
 
 		[Version("1.22")]
@@ -427,16 +388,14 @@ namespace GstVideo {
 		{
 			// Shared by touch down and motion events; touch up uses the separate parser below
 			// because it carries no pressure.
-			var result = GstVideo.Internal.Functions.NavigationEventParseTouchEvent(@event.Handle, out identifier, out x, out y, out pressure);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventParseTouchEvent(@event.Handle, out identifier, out x, out y, out pressure);
 		}
 
 		[Version("1.22")]
 		public static bool NavigationEventParseTouchUpEvent (Gst.Event @event, out uint identifier, out double x, out double y)
 		{
 			// Reads identifier and position from a touch up event.
-			var result = GstVideo.Internal.Functions.NavigationEventParseTouchUpEvent(@event.Handle, out identifier, out x, out y);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventParseTouchUpEvent(@event.Handle, out identifier, out x, out y);
 		}
 
 		[Version("1.22")]
@@ -444,15 +403,13 @@ namespace GstVideo {
 		{
 			// Rewrites the position stored in the event in place; the bool reports whether the
 			// event type carries coordinates.
-			var result = GstVideo.Internal.Functions.NavigationEventSetCoordinates(@event.Handle, x, y);
-			return result;
+			return GstVideo.Internal.Functions.NavigationEventSetCoordinates(@event.Handle, x, y);
 		}
 
 		public static GstVideo.NavigationMessageType NavigationMessageGetType (Gst.Message message)
 		{
 			// Gives the navigation message kind, used to pick the matching Parse method below.
-			var result = GstVideo.Internal.Functions.NavigationMessageGetType(message.Handle);
-			return result;
+			return GstVideo.Internal.Functions.NavigationMessageGetType(message.Handle);
 		}
 
 		public static Gst.Message? NavigationMessageNewAnglesChanged (Gst.Object src, uint curAngle, uint nAngles)
@@ -460,8 +417,7 @@ namespace GstVideo {
 			// src is cast to GObject.Object to reach its handle, and DangerousGetHandle passes the
 			// raw pointer, so src must stay alive for the whole call.
 			var result = GstVideo.Internal.Functions.NavigationMessageNewAnglesChanged((((GObject.Object) src).Handle).DangerousGetHandle (), curAngle, nAngles);
-			var result_managed = new Gst.Message(result);
-			return result_managed;
+			return new Gst.Message(result);
 		}
 
 		public static Gst.Message? NavigationMessageNewCommandsChanged (Gst.Object src)
@@ -469,8 +425,7 @@ namespace GstVideo {
 			// Builds a message that tells listeners the set of available commands has changed,
 			// with the same raw-pointer handling of src.
 			var result = GstVideo.Internal.Functions.NavigationMessageNewCommandsChanged((((GObject.Object) src).Handle).DangerousGetHandle ());
-			var result_managed = new Gst.Message(result);
-			return result_managed;
+			return new Gst.Message(result);
 		}
 
 		[Version("1.6")]
@@ -478,39 +433,34 @@ namespace GstVideo {
 		{
 			// Wraps an existing event inside a message from src; the event is passed by handle.
 			var result = GstVideo.Internal.Functions.NavigationMessageNewEvent((((GObject.Object) src).Handle).DangerousGetHandle (), @event.Handle);
-			var result_managed = new Gst.Message(result);
-			return result_managed;
+			return new Gst.Message(result);
 		}
 
 		public static Gst.Message? NavigationMessageNewMouseOver (Gst.Object src, bool active)
 		{
 			// active says whether the pointer is now over a navigable area.
 			var result = GstVideo.Internal.Functions.NavigationMessageNewMouseOver((((GObject.Object) src).Handle).DangerousGetHandle (), active);
-			var result_managed = new Gst.Message(result);
-			return result_managed;
+			return new Gst.Message(result);
 		}
 
 		public static bool NavigationMessageParseAnglesChanged (Gst.Message message, out uint curAngle, out uint nAngles)
 		{
 			// Gives the current angle and the angle count; false means the message was not of this
 			// kind.
-			var result = GstVideo.Internal.Functions.NavigationMessageParseAnglesChanged(message.Handle, out curAngle, out nAngles);
-			return result;
+			return GstVideo.Internal.Functions.NavigationMessageParseAnglesChanged(message.Handle, out curAngle, out nAngles);
 		}
 
 		public static bool NavigationMessageParseMouseOver (Gst.Message message, out bool active)
 		{
 			// Returns the mouse-over state carried by the message.
-			var result = GstVideo.Internal.Functions.NavigationMessageParseMouseOver(message.Handle, out active);
-			return result;
+			return GstVideo.Internal.Functions.NavigationMessageParseMouseOver(message.Handle, out active);
 		}
 
 		public static GstVideo.NavigationQueryType NavigationQueryGetType (Gst.Query query)
 		{
 			// Reports which navigation query kind this query is, so the matching parse or set
 			// method can be chosen.
-			var result = GstVideo.Internal.Functions.NavigationQueryGetType(query.Handle);
-			return result;
+			return GstVideo.Internal.Functions.NavigationQueryGetType(query.Handle);
 		}
 
 		public static Gst.Query? NavigationQueryNewAngles ()
@@ -518,8 +468,7 @@ namespace GstVideo {
 			// Creates an empty angles query; an element answers it through
 			// NavigationQuerySetAngles and the sender reads it with NavigationQueryParseAngles.
 			var result = GstVideo.Internal.Functions.NavigationQueryNewAngles();
-			var result_managed = new Gst.Query(result);
-			return result_managed;
+			return new Gst.Query(result);
 		}
 
 		public static Gst.Query? NavigationQueryNewCommands ()
@@ -527,23 +476,20 @@ namespace GstVideo {
 			// Creates an empty commands query, whose answer length is read with
 			// NavigationQueryParseCommandsLength.
 			var result = GstVideo.Internal.Functions.NavigationQueryNewCommands();
-			var result_managed = new Gst.Query(result);
-			return result_managed;
+			return new Gst.Query(result);
 		}
 
 		public static bool NavigationQueryParseAngles (Gst.Query query, out uint curAngle, out uint nAngles)
 		{
 			// Reads the answer written by NavigationQuerySetAngles; false means the query held no
 			// such answer.
-			var result = GstVideo.Internal.Functions.NavigationQueryParseAngles(query.Handle, out curAngle, out nAngles);
-			return result;
+			return GstVideo.Internal.Functions.NavigationQueryParseAngles(query.Handle, out curAngle, out nAngles);
 		}
 
 		public static bool NavigationQueryParseCommandsLength (Gst.Query query, out uint nCmds)
 		{
 			// nCmds gives how many commands the answered query lists.
-			var result = GstVideo.Internal.Functions.NavigationQueryParseCommandsLength(query.Handle, out nCmds);
-			return result;
+			return GstVideo.Internal.Functions.NavigationQueryParseCommandsLength(query.Handle, out nCmds);
 		}
 
 		public static void NavigationQuerySetAngles (Gst.Query query, uint curAngle, uint nAngles)
@@ -555,22 +501,19 @@ namespace GstVideo {
 		public static GObject.Type VideoAfdMetaApiGetType ()
 		{
 			// API type for AFD metadata, paired with VideoAfdMetaGetInfo.
-			var result = GstVideo.Internal.Functions.VideoAfdMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoAfdMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoAfdMetaGetInfo ()
 		{
 			// Registration info for AFD metadata, wrapped from result.Copy().
 			var result = GstVideo.Internal.Functions.VideoAfdMetaGetInfo();
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		public static GObject.Type VideoAffineTransformationMetaApiGetType ()
 		{
-			var result = GstVideo.Internal.Functions.VideoAffineTransformationMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoAffineTransformationMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoAffineTransformationMetaGetInfo ()
@@ -578,30 +521,26 @@ namespace GstVideo {
 			// Registration info for the affine transformation meta, following the same Copy
 			// pattern.
 			var result = GstVideo.Internal.Functions.VideoAffineTransformationMetaGetInfo();
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		public static GObject.Type VideoBarMetaApiGetType ()
 		{
-			var result = GstVideo.Internal.Functions.VideoBarMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoBarMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoBarMetaGetInfo ()
 		{
 			// Registration info for bar metadata.
 			var result = GstVideo.Internal.Functions.VideoBarMetaGetInfo();
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		public static bool VideoBlend (GstVideo.VideoFrame dest, GstVideo.VideoFrame src, int x, int y, float globalAlpha)
 		{
 			// Draws src onto dest with its top-left corner at (x, y); globalAlpha scales the
 			// source alpha, and the bool reports whether blending ran.
-			var result = GstVideo.Internal.Functions.VideoBlend(dest.Handle, src.Handle, x, y, globalAlpha);
-			return result;
+			return GstVideo.Internal.Functions.VideoBlend(dest.Handle, src.Handle, x, y, globalAlpha);
 		}
 
 		public static bool VideoCalculateDisplayRatio (out uint darN, out uint darD, uint videoWidth, uint videoHeight, uint videoParN, uint videoParD, uint displayParN, uint displayParD)
@@ -609,29 +548,25 @@ namespace GstVideo {
 			// Computes the display aspect ratio as width·parN·displayParD over
 			// height·parD·displayParN, reduced; for 720×576, PAR 16/15 and display PAR 1/1 this
 			// gives 11520/8640, that is 4/3, and false means the result could not be computed.
-			var result = GstVideo.Internal.Functions.VideoCalculateDisplayRatio(out darN, out darD, videoWidth, videoHeight, videoParN, videoParD, displayParN, displayParD);
-			return result;
+			return GstVideo.Internal.Functions.VideoCalculateDisplayRatio(out darN, out darD, videoWidth, videoHeight, videoParN, videoParD, displayParN, displayParD);
 		}
 
 		public static GObject.Type VideoCaptionMetaApiGetType ()
 		{
-			var result = GstVideo.Internal.Functions.VideoCaptionMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoCaptionMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoCaptionMetaGetInfo ()
 		{
 			var result = GstVideo.Internal.Functions.VideoCaptionMetaGetInfo();
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		[Version("1.16")]
 		public static GstVideo.VideoCaptionType VideoCaptionTypeFromCaps (Gst.Caps caps)
 		{
 			// Maps caps to the caption type they describe.
-			var result = GstVideo.Internal.Functions.VideoCaptionTypeFromCaps(caps.Handle);
-			return result;
+			return GstVideo.Internal.Functions.VideoCaptionTypeFromCaps(caps.Handle);
 		}
 
 		[Version("1.16")]
@@ -640,8 +575,7 @@ namespace GstVideo {
 			var result = GstVideo.Internal.Functions.VideoCaptionTypeToCaps(type);
 			// Inverse of VideoCaptionTypeFromCaps; the caps are wrapped directly from the raw
 			// result.
-			var result_managed = new Gst.Caps(result);
-			return result_managed;
+			return new Gst.Caps(result);
 		}
 
 		[Version("1.20")]
@@ -662,8 +596,7 @@ namespace GstVideo {
 		{
 			// Parses a chroma siting name into its flag value.
 			using var s_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(s);
-			var result = GstVideo.Internal.Functions.VideoChromaFromString(s_native);
-			return result;
+			return GstVideo.Internal.Functions.VideoChromaFromString(s_native);
 		}
 
 		public static void VideoChromaResample (GstVideo.VideoChromaResample resample, global::System.IntPtr lines, int width)
@@ -677,8 +610,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.Functions.VideoChromaResampleNew(method, site, flags, format, hFactor, vFactor);
 			// The resampler is wrapped from OwnedCopy rather than Copy, unlike the meta wrappers.
-			var result_managed = new GstVideo.VideoChromaResample(result.OwnedCopy());
-			return result_managed;
+			return new GstVideo.VideoChromaResample(result.OwnedCopy());
 		}
 
 		[Version("1.20")]
@@ -686,8 +618,7 @@ namespace GstVideo {
 		{
 			using var s_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(s);
 			// Same parsing as VideoChromaFromString through a separate native entry point.
-			var result = GstVideo.Internal.Functions.VideoChromaSiteFromString(s_native);
-			return result;
+			return GstVideo.Internal.Functions.VideoChromaSiteFromString(s_native);
 		}
 
 		[Version("1.20")]
@@ -695,8 +626,7 @@ namespace GstVideo {
 		{
 			// The native string is converted to a managed string before it is returned.
 			var result = GstVideo.Internal.Functions.VideoChromaSiteToString(site);
-			var result_str = result.ConvertToString();
-			return result_str;
+			return result.ConvertToString();
 		}
 
 		public static string VideoChromaToString (GstVideo.VideoChromaSite site)
@@ -704,16 +634,14 @@ namespace GstVideo {
 			// String form of the siting through the other native entry point, paired with
 			// VideoChromaFromString.
 			var result = GstVideo.Internal.Functions.VideoChromaToString(site);
-			var result_str = result.ConvertToString();
-			return result_str;
+			return result.ConvertToString();
 		}
 
 		[Version("1.20")]
 		public static GObject.Type VideoCodecAlphaMetaApiGetType ()
 		{
 			// API type for codec alpha metadata.
-			var result = GstVideo.Internal.Functions.VideoCodecAlphaMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoCodecAlphaMetaApiGetType();
 		}
 
 		[Version("1.20")]
@@ -721,8 +649,7 @@ namespace GstVideo {
 		{
 			// Registration info for codec alpha metadata.
 			var result = GstVideo.Internal.Functions.VideoCodecAlphaMetaGetInfo();
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		[Version("1.18")]
@@ -730,8 +657,7 @@ namespace GstVideo {
 		{
 			// Maps an ISO/IEC 23091 matrix code to the enum; VideoColorMatrixToIso performs the
 			// reverse mapping.
-			var result = GstVideo.Internal.Functions.VideoColorMatrixFromIso(value);
-			return result;
+			return GstVideo.Internal.Functions.VideoColorMatrixFromIso(value);
 		}
 
 		[Version("1.6")]
@@ -739,24 +665,21 @@ namespace GstVideo {
 		{
 			// Returns the luma coefficients of the matrix, for example Kr 0.2126 and Kb 0.0722 for
 			// BT.709; false means the matrix has no such pair.
-			var result = GstVideo.Internal.Functions.VideoColorMatrixGetKrKb(matrix, out kr, out kb);
-			return result;
+			return GstVideo.Internal.Functions.VideoColorMatrixGetKrKb(matrix, out kr, out kb);
 		}
 
 		[Version("1.18")]
 		public static uint VideoColorMatrixToIso (GstVideo.VideoColorMatrix matrix)
 		{
 			// Gives the ISO code for the matrix, the reverse of VideoColorMatrixFromIso.
-			var result = GstVideo.Internal.Functions.VideoColorMatrixToIso(matrix);
-			return result;
+			return GstVideo.Internal.Functions.VideoColorMatrixToIso(matrix);
 		}
 
 		[Version("1.18")]
 		public static GstVideo.VideoColorPrimaries VideoColorPrimariesFromIso (uint value)
 		{
 			// ISO code to primaries, paired with VideoColorPrimariesToIso.
-			var result = GstVideo.Internal.Functions.VideoColorPrimariesFromIso(value);
-			return result;
+			return GstVideo.Internal.Functions.VideoColorPrimariesFromIso(value);
 		}
 
 		[Version("1.6")]
@@ -765,8 +688,7 @@ namespace GstVideo {
 			// Gives the chromaticity data of the primaries as a managed info object wrapped from
 			// result.Copy().
 			var result = GstVideo.Internal.Functions.VideoColorPrimariesGetInfo(primaries);
-			var result_managed = new GstVideo.VideoColorPrimariesInfo(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoColorPrimariesInfo(result.Copy());
 		}
 
 		[Version("1.22")]
@@ -774,16 +696,14 @@ namespace GstVideo {
 		{
 			// Compares two primaries by their colour values rather than by enum value, so distinct
 			// enum members can still compare as equivalent.
-			var result = GstVideo.Internal.Functions.VideoColorPrimariesIsEquivalent(primaries, other);
-			return result;
+			return GstVideo.Internal.Functions.VideoColorPrimariesIsEquivalent(primaries, other);
 		}
 
 		[Version("1.18")]
 		public static uint VideoColorPrimariesToIso (GstVideo.VideoColorPrimaries primaries)
 		{
 			// Primaries to their ISO code.
-			var result = GstVideo.Internal.Functions.VideoColorPrimariesToIso(primaries);
-			return result;
+			return GstVideo.Internal.Functions.VideoColorPrimariesToIso(primaries);
 		}
 
 		[Version("1.6")]
@@ -791,16 +711,14 @@ namespace GstVideo {
 		{
 			// Decode turns an encoded value into linear light, and VideoColorTransferEncode below
 			// does the reverse for the same function.
-			var result = GstVideo.Internal.Functions.VideoColorTransferDecode(func, val);
-			return result;
+			return GstVideo.Internal.Functions.VideoColorTransferDecode(func, val);
 		}
 
 		[Version("1.6")]
 		public static double VideoColorTransferEncode (GstVideo.VideoTransferFunction func, double val)
 		{
 			// Encoding counterpart of VideoColorTransferDecode.
-			var result = GstVideo.Internal.Functions.VideoColorTransferEncode(func, val);
-			return result;
+			return GstVideo.Internal.Functions.VideoColorTransferEncode(func, val);
 		}
 
 		public static Gst.Sample? VideoConvertSample (Gst.Sample sample, Gst.Caps toCaps, Gst.ClockTime timeout)
@@ -816,8 +734,7 @@ namespace GstVideo {
 			// With no error, an invalid result is still possible and is reported as null instead
 			// of an exception.
 			if (!(result.IsInvalid)) {
-				var result_managed = new Gst.Sample(result);
-				return result_managed;
+				return new Gst.Sample(result);
 			} else
 				return null;
 		}
@@ -838,8 +755,7 @@ namespace GstVideo {
 			// The config handle is passed as an unowned copy and the converter comes back wrapped
 			// from OwnedCopy.
 			var result = GstVideo.Internal.Functions.VideoConverterNew(inInfo.Handle, outInfo.Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy());
-			var result_managed = new GstVideo.VideoConverter(result.OwnedCopy());
-			return result_managed;
+			return new GstVideo.VideoConverter(result.OwnedCopy());
 		}
 
 		[Version("1.20")]
@@ -848,23 +764,20 @@ namespace GstVideo {
 			// A null pool becomes IntPtr.Zero, otherwise the pool's raw handle is passed; config
 			// is handled as in VideoConverterNew.
 			var result = GstVideo.Internal.Functions.VideoConverterNewWithPool(inInfo.Handle, outInfo.Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy(), (pool == null) ? IntPtr.Zero : ((GObject.Object) pool).Handle.DangerousGetHandle ());
-			var result_managed = new GstVideo.VideoConverter(result.OwnedCopy());
-			return result_managed;
+			return new GstVideo.VideoConverter(result.OwnedCopy());
 		}
 
 		public static GObject.Type VideoCropMetaApiGetType ()
 		{
 			// API type for crop metadata.
-			var result = GstVideo.Internal.Functions.VideoCropMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoCropMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoCropMetaGetInfo ()
 		{
 			var result = GstVideo.Internal.Functions.VideoCropMetaGetInfo();
 			// Registration info for crop metadata.
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		public static GstVideo.VideoDither VideoDitherNew (GstVideo.VideoDitherMethod method, GstVideo.VideoDitherFlags flags, GstVideo.VideoFormat format, ref uint quantizer, uint width)
@@ -872,8 +785,7 @@ namespace GstVideo {
 			// quantizer is a ref to the caller's value, which the native call reads; width is the
 			// line length the ditherer is set up for.
 			var result = GstVideo.Internal.Functions.VideoDitherNew(method, flags, format, ref quantizer, width);
-			var result_managed = new GstVideo.VideoDither(result.OwnedCopy());
-			return result_managed;
+			return new GstVideo.VideoDither(result.OwnedCopy());
 		}
 
 		[Version("1.26")]
@@ -881,8 +793,7 @@ namespace GstVideo {
 		{
 			// Maps a format to a DRM fourcc; modifier is ref, so the caller must assign it before
 			// the call and the native side may write it back.
-			var result = GstVideo.Internal.Functions.VideoDmaDrmFormatFromGstFormat(format, ref modifier);
-			return result;
+			return GstVideo.Internal.Functions.VideoDmaDrmFormatFromGstFormat(format, ref modifier);
 		}
 
 		[Version("1.26")]
@@ -890,16 +801,14 @@ namespace GstVideo {
 		{
 			// Reverse of the mapping above, using fourcc and modifier together to find the video
 			// format.
-			var result = GstVideo.Internal.Functions.VideoDmaDrmFormatToGstFormat(fourcc, modifier);
-			return result;
+			return GstVideo.Internal.Functions.VideoDmaDrmFormatToGstFormat(fourcc, modifier);
 		}
 
 		[Version("1.24")]
 		public static uint VideoDmaDrmFourccFromFormat (GstVideo.VideoFormat format)
 		{
 			// Fourcc for the format alone, without a modifier.
-			var result = GstVideo.Internal.Functions.VideoDmaDrmFourccFromFormat(format);
-			return result;
+			return GstVideo.Internal.Functions.VideoDmaDrmFourccFromFormat(format);
 		}
 
 		[Version("1.24")]
@@ -908,16 +817,14 @@ namespace GstVideo {
 			using var formatStr_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(formatStr);
 			// Parses a format string into a fourcc and returns the modifier separately through the
 			// out parameter.
-			var result = GstVideo.Internal.Functions.VideoDmaDrmFourccFromString(formatStr_native, out modifier);
-			return result;
+			return GstVideo.Internal.Functions.VideoDmaDrmFourccFromString(formatStr_native, out modifier);
 		}
 
 		[Version("1.24")]
 		public static GstVideo.VideoFormat VideoDmaDrmFourccToFormat (uint fourcc)
 		{
 			// Fourcc to video format, ignoring any modifier.
-			var result = GstVideo.Internal.Functions.VideoDmaDrmFourccToFormat(fourcc);
-			return result;
+			return GstVideo.Internal.Functions.VideoDmaDrmFourccToFormat(fourcc);
 		}
 
 		[Version("1.24")]
@@ -926,16 +833,14 @@ namespace GstVideo {
 			// Builds a string from fourcc and modifier, which VideoDmaDrmFourccFromString parses
 			// back.
 			var result = GstVideo.Internal.Functions.VideoDmaDrmFourccToString(fourcc, modifier);
-			var result_str = result.ConvertToString();
-			return result_str;
+			return result.ConvertToString();
 		}
 
 		public static bool VideoEventIsForceKeyUnit (Gst.Event @event)
 		{
 			// True for either force-key-unit direction, so callers check this before choosing the
 			// downstream or upstream parser.
-			var result = GstVideo.Internal.Functions.VideoEventIsForceKeyUnit(@event.Handle);
-			return result;
+			return GstVideo.Internal.Functions.VideoEventIsForceKeyUnit(@event.Handle);
 		}
 
 		public static Gst.Event VideoEventNewDownstreamForceKeyUnit (Gst.ClockTime timestamp, Gst.ClockTime streamTime, Gst.ClockTime runningTime, bool allHeaders, uint count)
@@ -943,46 +848,40 @@ namespace GstVideo {
 			// Builds a downstream request carrying the three timestamps, whether all headers are
 			// wanted, and a count.
 			var result = GstVideo.Internal.Functions.VideoEventNewDownstreamForceKeyUnit(timestamp, streamTime, runningTime, allHeaders, count);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		public static Gst.Event VideoEventNewStillFrame (bool inStill)
 		{
 			// inStill marks whether the stream enters or leaves still-frame mode.
 			var result = GstVideo.Internal.Functions.VideoEventNewStillFrame(inStill);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		public static Gst.Event VideoEventNewUpstreamForceKeyUnit (Gst.ClockTime runningTime, bool allHeaders, uint count)
 		{
 			// The upstream request carries only running time, the headers flag and the count.
 			var result = GstVideo.Internal.Functions.VideoEventNewUpstreamForceKeyUnit(runningTime, allHeaders, count);
-			var result_managed = new Gst.Event(result);
-			return result_managed;
+			return new Gst.Event(result);
 		}
 
 		public static bool VideoEventParseDownstreamForceKeyUnit (Gst.Event @event, out Gst.ClockTime timestamp, out Gst.ClockTime streamTime, out Gst.ClockTime runningTime, out bool allHeaders, out uint count)
 		{
 			// Parses all five fields of a downstream request; false means the event was not of
 			// that kind.
-			var result = GstVideo.Internal.Functions.VideoEventParseDownstreamForceKeyUnit(@event.Handle, out timestamp, out streamTime, out runningTime, out allHeaders, out count);
-			return result;
+			return GstVideo.Internal.Functions.VideoEventParseDownstreamForceKeyUnit(@event.Handle, out timestamp, out streamTime, out runningTime, out allHeaders, out count);
 		}
 
 		public static bool VideoEventParseStillFrame (Gst.Event @event, out bool inStill)
 		{
 			// Reads the still-frame state back from the event.
-			var result = GstVideo.Internal.Functions.VideoEventParseStillFrame(@event.Handle, out inStill);
-			return result;
+			return GstVideo.Internal.Functions.VideoEventParseStillFrame(@event.Handle, out inStill);
 		}
 
 		public static bool VideoEventParseUpstreamForceKeyUnit (Gst.Event @event, out Gst.ClockTime runningTime, out bool allHeaders, out uint count)
 		{
 			// Parses the three upstream fields.
-			var result = GstVideo.Internal.Functions.VideoEventParseUpstreamForceKeyUnit(@event.Handle, out runningTime, out allHeaders, out count);
-			return result;
+			return GstVideo.Internal.Functions.VideoEventParseUpstreamForceKeyUnit(@event.Handle, out runningTime, out allHeaders, out count);
 		}
 
 		[Version("1.12")]
@@ -990,8 +889,7 @@ namespace GstVideo {
 		{
 			// Parses a field order name.
 			using var order_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(order);
-			var result = GstVideo.Internal.Functions.VideoFieldOrderFromString(order_native);
-			return result;
+			return GstVideo.Internal.Functions.VideoFieldOrderFromString(order_native);
 		}
 
 		[Version("1.12")]
@@ -999,39 +897,34 @@ namespace GstVideo {
 		{
 			// Field order to its string form.
 			var result = GstVideo.Internal.Functions.VideoFieldOrderToString(order);
-			var result_str = result.ConvertToString();
-			return result_str;
+			return result.ConvertToString();
 		}
 
 		public static GstVideo.VideoFormat VideoFormatFromFourcc (uint fourcc)
 		{
 			// Maps a fourcc to a video format.
-			var result = GstVideo.Internal.Functions.VideoFormatFromFourcc(fourcc);
-			return result;
+			return GstVideo.Internal.Functions.VideoFormatFromFourcc(fourcc);
 		}
 
 		public static GstVideo.VideoFormat VideoFormatFromMasks (int depth, int bpp, int endianness, uint redMask, uint greenMask, uint blueMask, uint alphaMask)
 		{
 			// Matches depth, bits per pixel, endianness and the four channel masks against known
 			// packed formats.
-			var result = GstVideo.Internal.Functions.VideoFormatFromMasks(depth, bpp, endianness, redMask, greenMask, blueMask, alphaMask);
-			return result;
+			return GstVideo.Internal.Functions.VideoFormatFromMasks(depth, bpp, endianness, redMask, greenMask, blueMask, alphaMask);
 		}
 
 		public static GstVideo.VideoFormat VideoFormatFromString (string format)
 		{
 			using var format_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(format);
 			// Parses a format name.
-			var result = GstVideo.Internal.Functions.VideoFormatFromString(format_native);
-			return result;
+			return GstVideo.Internal.Functions.VideoFormatFromString(format_native);
 		}
 
 		public static GstVideo.VideoFormatInfo VideoFormatGetInfo (GstVideo.VideoFormat format)
 		{
 			// Returns the format's description as a managed wrapper built from result.Copy().
 			var result = GstVideo.Internal.Functions.VideoFormatGetInfo(format);
-			var result_managed = new GstVideo.VideoFormatInfo(result.Copy());
-			return result_managed;
+			return new GstVideo.VideoFormatInfo(result.Copy());
 		}
 
 		[Version("1.2")]
@@ -1039,23 +932,20 @@ namespace GstVideo {
 		{
 			// Returns a raw pointer to the palette with its size in bytes through size; nothing is
 			// copied into managed memory here.
-			var result = GstVideo.Internal.Functions.VideoFormatGetPalette(format, out size);
-			return result;
+			return GstVideo.Internal.Functions.VideoFormatGetPalette(format, out size);
 		}
 
 		public static uint VideoFormatToFourcc (GstVideo.VideoFormat format)
 		{
 			// Video format to fourcc, the reverse of VideoFormatFromFourcc.
-			var result = GstVideo.Internal.Functions.VideoFormatToFourcc(format);
-			return result;
+			return GstVideo.Internal.Functions.VideoFormatToFourcc(format);
 		}
 
 		public static string VideoFormatToString (GstVideo.VideoFormat format)
 		{
 			var result = GstVideo.Internal.Functions.VideoFormatToString(format);
 			// Format to its name, the reverse of VideoFormatFromString.
-			var result_str = result.ConvertToString();
-			return result_str;
+			return result.ConvertToString();
 		}
 
 		public static bool VideoFrameMap (out GstVideo.VideoFrame frame, GstVideo.VideoInfo info, Gst.Buffer buffer, Gst.MapFlags flags)
@@ -1066,8 +956,7 @@ namespace GstVideo {
 			frame = new GstVideo.VideoFrame(frame___native);
 			// Maps buffer according to info and flags, filling the frame struct behind
 			// frame___native in place.
-			var result = GstVideo.Internal.Functions.VideoFrameMap(frame___native, info.Handle, buffer.Handle, flags);
-			return result;
+			return GstVideo.Internal.Functions.VideoFrameMap(frame___native, info.Handle, buffer.Handle, flags);
 		}
 
 		public static bool VideoFrameMapId (out GstVideo.VideoFrame frame, GstVideo.VideoInfo info, Gst.Buffer buffer, int id, Gst.MapFlags flags)
@@ -1076,23 +965,20 @@ namespace GstVideo {
 			frame = new GstVideo.VideoFrame(frame___native);
 			// Like VideoFrameMap, but maps the video meta chosen by id; the frame is returned
 			// whatever the outcome.
-			var result = GstVideo.Internal.Functions.VideoFrameMapId(frame___native, info.Handle, buffer.Handle, id, flags);
-			return result;
+			return GstVideo.Internal.Functions.VideoFrameMapId(frame___native, info.Handle, buffer.Handle, id, flags);
 		}
 
 		public static GObject.Type VideoGlTextureUploadMetaApiGetType ()
 		{
 			// API type for GL texture upload metadata.
-			var result = GstVideo.Internal.Functions.VideoGlTextureUploadMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoGlTextureUploadMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoGlTextureUploadMetaGetInfo ()
 		{
 			var result = GstVideo.Internal.Functions.VideoGlTextureUploadMetaGetInfo();
 			// Registration info for GL texture upload metadata.
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		[Version("1.6")]
@@ -1100,8 +986,7 @@ namespace GstVideo {
 		{
 			// Guesses a frame rate from one frame's duration; 40 000 000 ns matches 25/1, and
 			// false means no fitting rate was found.
-			var result = GstVideo.Internal.Functions.VideoGuessFramerate(duration, out destN, out destD);
-			return result;
+			return GstVideo.Internal.Functions.VideoGuessFramerate(duration, out destN, out destD);
 		}
 
 		[Version("1.24")]
@@ -1110,8 +995,7 @@ namespace GstVideo {
 			// A fresh info object is allocated first so the native call can fill it; it is
 			// returned even when the bool is false.
 			drmInfo = new GstVideo.VideoInfoDmaDrm();
-			var result = GstVideo.Internal.Functions.VideoInfoDmaDrmFromCaps(drmInfo!.Handle, caps.Handle);
-			return result;
+			return GstVideo.Internal.Functions.VideoInfoDmaDrmFromCaps(drmInfo!.Handle, caps.Handle);
 		}
 
 		[Version("1.24")]
@@ -1120,8 +1004,7 @@ namespace GstVideo {
 			drmInfo = new GstVideo.VideoInfoDmaDrm();
 			// Derives DRM info from an existing video info plus a modifier, using the same
 			// allocate-then-fill pattern.
-			var result = GstVideo.Internal.Functions.VideoInfoDmaDrmFromVideoInfo(drmInfo!.Handle, info.Handle, modifier);
-			return result;
+			return GstVideo.Internal.Functions.VideoInfoDmaDrmFromVideoInfo(drmInfo!.Handle, info.Handle, modifier);
 		}
 
 		[Version("1.24")]
@@ -1136,8 +1019,7 @@ namespace GstVideo {
 		{
 			// info is always allocated, so callers must check the bool before trusting its fields.
 			info = new GstVideo.VideoInfo();
-			var result = GstVideo.Internal.Functions.VideoInfoFromCaps(info!.Handle, caps.Handle);
-			return result;
+			return GstVideo.Internal.Functions.VideoInfoFromCaps(info!.Handle, caps.Handle);
 		}
 
 		public static  void VideoInfoInit (out GstVideo.VideoInfo? info)
@@ -1152,8 +1034,7 @@ namespace GstVideo {
 		{
 			// Parses an interlace mode name.
 			using var mode_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(mode);
-			var result = GstVideo.Internal.Functions.VideoInterlaceModeFromString(mode_native);
-			return result;
+			return GstVideo.Internal.Functions.VideoInterlaceModeFromString(mode_native);
 		}
 
 		[Version("1.6")]
@@ -1161,8 +1042,7 @@ namespace GstVideo {
 		{
 			// Interlace mode to its name.
 			var result = GstVideo.Internal.Functions.VideoInterlaceModeToString(mode);
-			var result_str = result.ConvertToString();
-			return result_str;
+			return result.ConvertToString();
 		}
 
 		[Version("1.22")]
@@ -1170,16 +1050,14 @@ namespace GstVideo {
 		{
 			// Checks whether width and height with the given pixel aspect make a common display
 			// ratio such as 4:3 or 16:9.
-			var result = GstVideo.Internal.Functions.VideoIsCommonAspectRatio(width, height, parN, parD);
-			return result;
+			return GstVideo.Internal.Functions.VideoIsCommonAspectRatio(width, height, parN, parD);
 		}
 
 		[Version("1.24")]
 		public static bool VideoIsDmaDrmCaps (Gst.Caps caps)
 		{
 			// Tells whether the caps describe DMA DRM memory.
-			var result = GstVideo.Internal.Functions.VideoIsDmaDrmCaps(caps.Handle);
-			return result;
+			return GstVideo.Internal.Functions.VideoIsDmaDrmCaps(caps.Handle);
 		}
 
 		[Version("1.18")]
@@ -1191,30 +1069,26 @@ namespace GstVideo {
 			minfo = new GstVideo.VideoMasteringDisplayInfo(minfo___native);
 			using var mastering_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(mastering);
 			// Parses mastering into the storage; false means the string could not be read.
-			var result = GstVideo.Internal.Functions.VideoMasteringDisplayInfoFromString(minfo___native, mastering_native);
-			return result;
+			return GstVideo.Internal.Functions.VideoMasteringDisplayInfoFromString(minfo___native, mastering_native);
 		}
 
 		public static GObject.Type VideoMetaApiGetType ()
 		{
 			// API type for the main video meta.
-			var result = GstVideo.Internal.Functions.VideoMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoMetaGetInfo ()
 		{
 			var result = GstVideo.Internal.Functions.VideoMetaGetInfo();
 			// Registration info for the main video meta.
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		public static GLib.Quark VideoMetaTransformScaleGetQuark ()
 		{
 			// Quark that tags a scale transform applied to video metas.
-			var result = GstVideo.Internal.Functions.VideoMetaTransformScaleGetQuark();
-			return result;
+			return GstVideo.Internal.Functions.VideoMetaTransformScaleGetQuark();
 		}
 
 		[Version("1.6")]
@@ -1222,8 +1096,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetDoubledHeightModes();
 			// Each mode-set getter returns a GObject.Value wrapped from OwnedCopy.
-			var result_managed = new GObject.Value(result.OwnedCopy());
-			return result_managed;
+			return new GObject.Value(result.OwnedCopy());
 		}
 
 		[Version("1.6")]
@@ -1231,8 +1104,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetDoubledSizeModes();
 			// Same pattern for the doubled-size modes.
-			var result_managed = new GObject.Value(result.OwnedCopy());
-			return result_managed;
+			return new GObject.Value(result.OwnedCopy());
 		}
 
 		[Version("1.6")]
@@ -1240,8 +1112,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetDoubledWidthModes();
 			// Same pattern for the doubled-width modes.
-			var result_managed = new GObject.Value(result.OwnedCopy());
-			return result_managed;
+			return new GObject.Value(result.OwnedCopy());
 		}
 
 		[Version("1.6")]
@@ -1249,8 +1120,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetMonoModes();
 			// Same pattern for the mono modes.
-			var result_managed = new GObject.Value(result.OwnedCopy());
-			return result_managed;
+			return new GObject.Value(result.OwnedCopy());
 		}
 
 		[Version("1.6")]
@@ -1258,8 +1128,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewGetUnpackedModes();
 			// Same pattern for the unpacked modes.
-			var result_managed = new GObject.Value(result.OwnedCopy());
-			return result_managed;
+			return new GObject.Value(result.OwnedCopy());
 		}
 
 		[Version("1.6")]
@@ -1267,8 +1136,7 @@ namespace GstVideo {
 		{
 			// Guesses from the frame size and pixel aspect whether each view of the mode has half
 			// its normal aspect.
-			var result = GstVideo.Internal.Functions.VideoMultiviewGuessHalfAspect(mvMode, width, height, parN, parD);
-			return result;
+			return GstVideo.Internal.Functions.VideoMultiviewGuessHalfAspect(mvMode, width, height, parN, parD);
 		}
 
 		[Version("1.6")]
@@ -1276,8 +1144,7 @@ namespace GstVideo {
 		{
 			using var capsMviewMode_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(capsMviewMode);
 			// Parses a caps multiview mode string.
-			var result = GstVideo.Internal.Functions.VideoMultiviewModeFromCapsString(capsMviewMode_native);
-			return result;
+			return GstVideo.Internal.Functions.VideoMultiviewModeFromCapsString(capsMviewMode_native);
 		}
 
 		[Version("1.6")]
@@ -1285,8 +1152,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.Functions.VideoMultiviewModeToCapsString(mviewMode);
 			// Multiview mode to its caps string.
-			var result_str = result.ConvertToString();
-			return result_str;
+			return result.ConvertToString();
 		}
 
 		[Version("1.6")]
@@ -1299,16 +1165,14 @@ namespace GstVideo {
 		public static GObject.Type VideoOverlayCompositionMetaApiGetType ()
 		{
 			// API type for overlay composition metadata.
-			var result = GstVideo.Internal.Functions.VideoOverlayCompositionMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoOverlayCompositionMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoOverlayCompositionMetaGetInfo ()
 		{
 			var result = GstVideo.Internal.Functions.VideoOverlayCompositionMetaGetInfo();
 			// Registration info for overlay composition metadata.
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		[Version("1.14")]
@@ -1324,21 +1188,18 @@ namespace GstVideo {
 		{
 			// Gets the object's raw pointer through DangerousGetHandle; true means the property
 			// belonged to the overlay and was set.
-			var result = GstVideo.Internal.Functions.VideoOverlaySetProperty(((@object).Handle).DangerousGetHandle (), lastPropId, propertyId, value.Handle);
-			return result;
+			return GstVideo.Internal.Functions.VideoOverlaySetProperty(((@object).Handle).DangerousGetHandle (), lastPropId, propertyId, value.Handle);
 		}
 
 		public static GObject.Type VideoRegionOfInterestMetaApiGetType ()
 		{
-			var result = GstVideo.Internal.Functions.VideoRegionOfInterestMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoRegionOfInterestMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoRegionOfInterestMetaGetInfo ()
 		{
 			var result = GstVideo.Internal.Functions.VideoRegionOfInterestMetaGetInfo();
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		public static GstVideo.VideoScaler VideoScalerNew (GstVideo.VideoResamplerMethod method, GstVideo.VideoScalerFlags flags, uint nTaps, uint inSize, uint outSize, Gst.Structure? options)
@@ -1353,16 +1214,14 @@ namespace GstVideo {
 			var options_ = options == null ? Gst.Internal.StructureUnownedHandle.NullHandle : options.Handle;
 			var result = GstVideo.Internal.Functions.VideoScalerNew(method_, flags_, nTaps_, inSize_, outSize_, options_);
 			// The scaler is wrapped from OwnedCopy, as for the other native helper objects.
-			var result_managed = new GstVideo.VideoScaler(result.OwnedCopy());
-			return result_managed;
+			return new GstVideo.VideoScaler(result.OwnedCopy());
 		}
 
 		[Version("1.22")]
 		public static GObject.Type VideoSeiUserDataUnregisteredMetaApiGetType ()
 		{
 			// API type for SEI unregistered user data metadata.
-			var result = GstVideo.Internal.Functions.VideoSeiUserDataUnregisteredMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoSeiUserDataUnregisteredMetaApiGetType();
 		}
 
 		[Version("1.22")]
@@ -1370,8 +1229,7 @@ namespace GstVideo {
 		{
 			// Registration info for SEI unregistered user data metadata.
 			var result = GstVideo.Internal.Functions.VideoSeiUserDataUnregisteredMetaGetInfo();
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		[Version("1.22")]
@@ -1379,8 +1237,7 @@ namespace GstVideo {
 		{
 			// Extracts a status byte and a precision time stamp from the user data; false means
 			// the payload is not of that kind.
-			var result = GstVideo.Internal.Functions.VideoSeiUserDataUnregisteredParsePrecisionTimeStamp(userData.Handle, out status, out precisionTimeStamp);
-			return result;
+			return GstVideo.Internal.Functions.VideoSeiUserDataUnregisteredParsePrecisionTimeStamp(userData.Handle, out status, out precisionTimeStamp);
 		}
 
 		[Version("1.4")]
@@ -1388,47 +1245,41 @@ namespace GstVideo {
 		{
 			// Computes the linear index of tile (x, y) in a grid of xTiles by yTiles according to
 			// mode.
-			var result = GstVideo.Internal.Functions.VideoTileGetIndex(mode, x, y, xTiles, yTiles);
-			return result;
+			return GstVideo.Internal.Functions.VideoTileGetIndex(mode, x, y, xTiles, yTiles);
 		}
 
 		public static GObject.Type VideoTimeCodeMetaApiGetType ()
 		{
 			// API type for time code metadata.
-			var result = GstVideo.Internal.Functions.VideoTimeCodeMetaApiGetType();
-			return result;
+			return GstVideo.Internal.Functions.VideoTimeCodeMetaApiGetType();
 		}
 
 		public static Gst.MetaInfo VideoTimeCodeMetaGetInfo ()
 		{
 			var result = GstVideo.Internal.Functions.VideoTimeCodeMetaGetInfo();
 			// Registration info for time code metadata.
-			var result_managed = new Gst.MetaInfo(result.Copy());
-			return result_managed;
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		[Version("1.20")]
 		public static double VideoTransferFunctionDecode (GstVideo.VideoTransferFunction func, double val)
 		{
 			// Decodes val with the given transfer function.
-			var result = GstVideo.Internal.Functions.VideoTransferFunctionDecode(func, val);
-			return result;
+			return GstVideo.Internal.Functions.VideoTransferFunctionDecode(func, val);
 		}
 
 		[Version("1.20")]
 		public static double VideoTransferFunctionEncode (GstVideo.VideoTransferFunction func, double val)
 		{
 			// Encoding counterpart of VideoTransferFunctionDecode.
-			var result = GstVideo.Internal.Functions.VideoTransferFunctionEncode(func, val);
-			return result;
+			return GstVideo.Internal.Functions.VideoTransferFunctionEncode(func, val);
 		}
 
 		[Version("1.18")]
 		public static GstVideo.VideoTransferFunction VideoTransferFunctionFromIso (uint value)
 		{
 			// ISO code to transfer function, paired with VideoTransferFunctionToIso.
-			var result = GstVideo.Internal.Functions.VideoTransferFunctionFromIso(value);
-			return result;
+			return GstVideo.Internal.Functions.VideoTransferFunctionFromIso(value);
 		}
 
 		[Version("1.18")]
@@ -1436,16 +1287,14 @@ namespace GstVideo {
 		{
 			// Checks whether two transfer functions give the same result at their bit depths, so
 			// two distinct functions may still count as equivalent.
-			var result = GstVideo.Internal.Functions.VideoTransferFunctionIsEquivalent(fromFunc, fromBpp, toFunc, toBpp);
-			return result;
+			return GstVideo.Internal.Functions.VideoTransferFunctionIsEquivalent(fromFunc, fromBpp, toFunc, toBpp);
 		}
 
 		[Version("1.18")]
 		public static uint VideoTransferFunctionToIso (GstVideo.VideoTransferFunction func)
 		{
 			// Transfer function to its ISO code.
-			var result = GstVideo.Internal.Functions.VideoTransferFunctionToIso(func);
-			return result;
+			return GstVideo.Internal.Functions.VideoTransferFunctionToIso(func);
 		}
 	}
 }

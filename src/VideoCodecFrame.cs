@@ -58,8 +58,7 @@ namespace GstVideo {
 
 		public System.IntPtr GetUserData()
 		{
-			var __result = GstVideo.Internal.VideoCodecFrame.GetUserData(Handle);
-			return __result;
+			return GstVideo.Internal.VideoCodecFrame.GetUserData(Handle);
 		}
 
 

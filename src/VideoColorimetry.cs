@@ -65,8 +65,7 @@ namespace GstVideo {
 			// Declared with using var, so the string handle is disposed when the method returns,
 			// whatever the parse result.
 			using var h_color = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(color);
-			var result = GstVideo.Internal.VideoColorimetry.FromString(Handle, h_color);
-			return result;
+			return GstVideo.Internal.VideoColorimetry.FromString(Handle, h_color);
 		}
 
 		/// <summary>
@@ -78,8 +77,7 @@ namespace GstVideo {
 		{
 			// other.Handle is read with no null check, so a null argument ends in a
 			// NullReferenceException before any native call.
-			var result = GstVideo.Internal.VideoColorimetry.IsEqual(Handle, other.Handle);
-			return result;
+			return GstVideo.Internal.VideoColorimetry.IsEqual(Handle, other.Handle);
 		}
 
 		/// <summary>
@@ -95,8 +93,7 @@ namespace GstVideo {
 		{
 			// Each side gets its own bit depth, so descriptions of streams with different depths
 			// can still be compared, for example 8 for this one and 10 for other.
-			var result = GstVideo.Internal.VideoColorimetry.IsEquivalent(Handle, bitdepth, other.Handle, otherBitdepth);
-			return result;
+			return GstVideo.Internal.VideoColorimetry.IsEquivalent(Handle, bitdepth, other.Handle, otherBitdepth);
 		}
 
 		/// <summary>
@@ -109,8 +106,7 @@ namespace GstVideo {
 			// As in FromString, the converted string handle is disposed on return, and the native
 			// match result is passed back unchanged.
 			using var h_color = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(color);
-			var result = GstVideo.Internal.VideoColorimetry.Matches(Handle, h_color);
-			return result;
+			return GstVideo.Internal.VideoColorimetry.Matches(Handle, h_color);
 		}
 
 		/// <summary>
@@ -120,8 +116,7 @@ namespace GstVideo {
 		{
 			// Declared with new, not override, so it runs only when called through a
 			// VideoColorimetry reference; called through object, it returns the default type name.
-			var result = GstVideo.Internal.VideoColorimetry.ToString(Handle).ConvertToString();
-			return result;
+			return GstVideo.Internal.VideoColorimetry.ToString(Handle).ConvertToString();
 		}
 
 		public bool Equals(VideoColorimetry other)

@@ -48,8 +48,7 @@ namespace GstVideo {
 		{
 			// caps.Handle is read without a null check, so a null caps throws before the native
 			// call; the caps are passed by handle, and nothing is copied here.
-			var result = GstVideo.Internal.VideoContentLightLevel.AddToCaps(Handle, caps.Handle);
-			return result;
+			return GstVideo.Internal.VideoContentLightLevel.AddToCaps(Handle, caps.Handle);
 		}
 
 		/// <summary>
@@ -60,8 +59,7 @@ namespace GstVideo {
 		[VersionAttribute("1.18")]
 		public bool FromCaps(Gst.Caps caps)
 		{
-			var result = GstVideo.Internal.VideoContentLightLevel.FromCaps(Handle, caps.Handle);
-			return result;
+			return GstVideo.Internal.VideoContentLightLevel.FromCaps(Handle, caps.Handle);
 		}
 
 		/// <summary>
@@ -75,8 +73,7 @@ namespace GstVideo {
 			// The string handle is disposed when the method returns, after the native parse has
 			// run.
 			using var h_level = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(level);
-			var result = GstVideo.Internal.VideoContentLightLevel.FromString(Handle, h_level);
-			return result;
+			return GstVideo.Internal.VideoContentLightLevel.FromString(Handle, h_level);
 		}
 
 		/// <summary>
@@ -95,8 +92,7 @@ namespace GstVideo {
 		[VersionAttribute("1.20")]
 		public bool IsEqual(VideoContentLightLevel other)
 		{
-			var result = GstVideo.Internal.VideoContentLightLevel.IsEqual(Handle, other.Handle);
-			return result;
+			return GstVideo.Internal.VideoContentLightLevel.IsEqual(Handle, other.Handle);
 		}
 
 		/// <summary>
@@ -107,8 +103,7 @@ namespace GstVideo {
 		{
 			// Declared with new rather than override, so calling ToString through an object
 			// reference gives the default result instead of this text.
-			var result = GstVideo.Internal.VideoContentLightLevel.ToString(Handle).ConvertToString();
-			return result;
+			return GstVideo.Internal.VideoContentLightLevel.ToString(Handle).ConvertToString();
 		}
 
 		public bool Equals(VideoContentLightLevel other)

@@ -119,8 +119,7 @@ namespace GstVideo {
 		{
 			// As in the constructors, this passes UnownedCopy() of the config handle and returns
 			// the native success flag unchanged.
-			var result = GstVideo.Internal.VideoConverter.SetConfig(Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy());
-			return result;
+			return GstVideo.Internal.VideoConverter.SetConfig(Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy());
 		}
 
 		public bool Equals(VideoConverter other)

@@ -53,8 +53,7 @@ namespace GstVideo {
 		/// exists.
 		/// </summary>
 		private static VideoDecoder CreateIntern(IntPtr handle, bool ownsHandle) {
-			var instance = new VideoDecoder(new GstVideo.Internal.VideoDecoderHandle(handle, ownsHandle));
-			return instance;
+			return new VideoDecoder(new GstVideo.Internal.VideoDecoderHandle(handle, ownsHandle));
 		}
 		/// <summary>
 		/// Removes the next @n_bytes of input data and adds them to the frame
@@ -71,15 +70,13 @@ namespace GstVideo {
 			var outGst = GstVideo.Internal.VideoDecoder.AllocateOutputBuffer(this.Handle.DangerousGetHandle());
 			// An invalid native handle is returned as null rather than as a wrapper, so callers
 			// must check the result before use.
-			var result = !outGst.IsInvalid ? new Gst.Buffer(outGst) : null;
-			return result;
+			return !outGst.IsInvalid ? new Gst.Buffer(outGst) : null;
 		}
 		/// <summary>Helper function that allocates a buffer to hold a video frame for decoder's current #GstVideoCodecState.</summary>
 		public Gst.FlowReturn AllocateOutputFrame(GstVideo.VideoCodecFrame frame) {
 			// Passes frame.Handle itself, not the unowned copy the finishing methods use; the
 			// FlowReturn of the native allocation is returned unchanged.
-			var result = GstVideo.Internal.VideoDecoder.AllocateOutputFrame(this.Handle.DangerousGetHandle(), frame.Handle);
-			return result;
+			return GstVideo.Internal.VideoDecoder.AllocateOutputFrame(this.Handle.DangerousGetHandle(), frame.Handle);
 		}
 		///<param name="params">a #GstBufferPoolAcquireParams</params>
 		/// <summary>Same as gst_video_decoder_allocate_output_frame except it allows passing
@@ -89,8 +86,7 @@ namespace GstVideo {
 			// Unlike the nullable arguments of MergeTags or ProxyGetcaps, params has no
 			// null-handle fallback: its Handle is read directly, so a null argument throws
 			// NullReferenceException before the native call.
-			var result = GstVideo.Internal.VideoDecoder.AllocateOutputFrameWithParams(this.Handle.DangerousGetHandle(), frame.Handle, @params.Handle);
-			return result;
+			return GstVideo.Internal.VideoDecoder.AllocateOutputFrameWithParams(this.Handle.DangerousGetHandle(), frame.Handle, @params.Handle);
 		}
 		/// <summary>
 		/// Similar to gst_video_decoder_finish_frame(), but drops @frame in any
@@ -101,8 +97,7 @@ namespace GstVideo {
 			// DropFrame, DropSubframe, FinishFrame, FinishSubframe and ReleaseFrame all pass
 			// frame.Handle.UnownedCopy() instead of frame.Handle; per the summary the frame counts
 			// as finished and released afterwards, so the wrapper should not be used for it again.
-			var result = GstVideo.Internal.VideoDecoder.DropFrame(this.Handle.DangerousGetHandle(), frame.Handle.UnownedCopy());
-			return result;
+			return GstVideo.Internal.VideoDecoder.DropFrame(this.Handle.DangerousGetHandle(), frame.Handle.UnownedCopy());
 		}
 		/// <summary>
 		/// This function is similar to gst_video_decoder_drop_frame() but simply
@@ -112,8 +107,7 @@ namespace GstVideo {
 		public Gst.FlowReturn DropSubframe(GstVideo.VideoCodecFrame frame) {
 			// Passes the frame the same way as DropFrame; the FlowReturn comes straight from the
 			// native call.
-			var result = GstVideo.Internal.VideoDecoder.DropSubframe(this.Handle.DangerousGetHandle(), frame.Handle.UnownedCopy());
-			return result;
+			return GstVideo.Internal.VideoDecoder.DropSubframe(this.Handle.DangerousGetHandle(), frame.Handle.UnownedCopy());
 		}
 		/// <summary>
 		/// @frame should have a valid decoded data buffer, whose metadata fields
@@ -127,8 +121,7 @@ namespace GstVideo {
 			// The returned value decides who releases the frame, as the summary states: after
 			// FlowReturn.Ok the base class may still use it, so the caller must leave it alone;
 			// after any other value the caller must release it.
-			var result = GstVideo.Internal.VideoDecoder.FinishFrame(this.Handle.DangerousGetHandle(), frame.Handle.UnownedCopy());
-			return result;
+			return GstVideo.Internal.VideoDecoder.FinishFrame(this.Handle.DangerousGetHandle(), frame.Handle.UnownedCopy());
 		}
 		/// <summary>
 		/// Indicates that a subframe of @frame has been decoded by the subclass.
@@ -137,8 +130,7 @@ namespace GstVideo {
 		public Gst.FlowReturn FinishSubframe(GstVideo.VideoCodecFrame frame) {
 			// Passes the frame as an unowned copy, like FinishFrame; HaveLastSubframe, in
 			// contrast, passes frame.Handle directly.
-			var result = GstVideo.Internal.VideoDecoder.FinishSubframe(this.Handle.DangerousGetHandle(), frame.Handle.UnownedCopy());
-			return result;
+			return GstVideo.Internal.VideoDecoder.FinishSubframe(this.Handle.DangerousGetHandle(), frame.Handle.UnownedCopy());
 		}
 		/// <summary>
 		/// Returns the #GstBufferPool used by the decoder.
@@ -147,38 +139,33 @@ namespace GstVideo {
 			// Builds the result through InstanceWrapper.WrapNullableHandle<Gst.BufferPool> with
 			// true as its flag argument, rather than constructing a wrapper directly as the other
 			// getters do.
-			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.BufferPool>(GstVideo.Internal.VideoDecoder.GetBufferPool(this.Handle.DangerousGetHandle()), true);
-			return result;
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.BufferPool>(GstVideo.Internal.VideoDecoder.GetBufferPool(this.Handle.DangerousGetHandle()), true);
 		}
 		/// <summary>
 		/// Returns the currently configured rate estimation setting.
 		/// </summary>
 		public int GetEstimateRate() {
-			var result = GstVideo.Internal.VideoDecoder.GetEstimateRate(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetEstimateRate(this.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Looks up a pending frame by its frame number; an invalid native handle becomes null.
 		/// </summary>
 		public GstVideo.VideoCodecFrame? GetFrame(int frameNumber) {
 			var outGst = GstVideo.Internal.VideoDecoder.GetFrame(this.Handle.DangerousGetHandle(), frameNumber);
-			var result = !outGst.IsInvalid ? new GstVideo.VideoCodecFrame(outGst) : null;
-			return result;
+			return !outGst.IsInvalid ? new GstVideo.VideoCodecFrame(outGst) : null;
 		}
 		public GLib.List GetFrames() {
 			var outGst = GstVideo.Internal.VideoDecoder.GetFrames(this.Handle.DangerousGetHandle());
 			// The native list handle is always wrapped, so unlike GetFrame and GetOldestFrame this
 			// method never returns null.
-			var result = new GLib.List(outGst);
-			return result;
+			return new GLib.List(outGst);
 		}
 		/// <summary>
 		/// Get the index of the input subframe corresponding to the input #GstVideoCodecFrame.
 		/// </summary>
 		[Version("1.20")]
 		public uint GetInputSubframeIndex(GstVideo.VideoCodecFrame frame) {
-			var result = GstVideo.Internal.VideoDecoder.GetInputSubframeIndex(this.Handle.DangerousGetHandle(), frame.Handle);
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetInputSubframeIndex(this.Handle.DangerousGetHandle(), frame.Handle);
 		}
 		/// <summary>Return the latency values that have been configured on the decoder.</summary>
 		public void GetLatency(out Gst.ClockTime minLatency, out Gst.ClockTime maxLatency) {
@@ -193,14 +180,12 @@ namespace GstVideo {
 		public Gst.ClockTimeDiff GetMaxDecodeTime(GstVideo.VideoCodecFrame frame) {
 			// The native value is cast to Gst.ClockTimeDiff, a signed difference, so a frame that
 			// can no longer arrive in time can be expressed as a value below zero.
-			var result = (Gst.ClockTimeDiff) GstVideo.Internal.VideoDecoder.GetMaxDecodeTime(this.Handle.DangerousGetHandle(), frame.Handle);
-			return result;
+			return (Gst.ClockTimeDiff) GstVideo.Internal.VideoDecoder.GetMaxDecodeTime(this.Handle.DangerousGetHandle(), frame.Handle);
 		}
 		public int GetMaxErrors() {
 			// Reads the same native value as the MaxErrors property, which also calls this native
 			// getter directly.
-			var result = GstVideo.Internal.VideoDecoder.GetMaxErrors(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetMaxErrors(this.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Queries the decoder to determine if it needs GstCaps from upstream
@@ -209,29 +194,25 @@ namespace GstVideo {
 		[Version("1.4")]
 		public bool GetNeedsFormat() {
 			// Reports the setting written by SetNeedsFormat.
-			var result = GstVideo.Internal.VideoDecoder.GetNeedsFormat(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetNeedsFormat(this.Handle.DangerousGetHandle());
 		}
 		[Version("1.20")]
 		public bool GetNeedsSyncPoint() {
 			// Reports the setting written by SetNeedsSyncPoint.
-			var result = GstVideo.Internal.VideoDecoder.GetNeedsSyncPoint(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetNeedsSyncPoint(this.Handle.DangerousGetHandle());
 		}
 		public GstVideo.VideoCodecFrame? GetOldestFrame() {
 			var outGst = GstVideo.Internal.VideoDecoder.GetOldestFrame(this.Handle.DangerousGetHandle());
 			// An invalid native handle becomes null, so an empty set of pending frames must be
 			// handled by the caller.
-			var result = !outGst.IsInvalid ? new GstVideo.VideoCodecFrame(outGst) : null;
-			return result;
+			return !outGst.IsInvalid ? new GstVideo.VideoCodecFrame(outGst) : null;
 		}
 		/// <summary>Get the #GstVideoCodecState currently describing the output stream.</summary>
 		public GstVideo.VideoCodecState? GetOutputState() {
 			// Reports the state last created by SetOutputState or SetInterlacedOutputState; an
 			// invalid native handle becomes null.
 			var outGst = GstVideo.Internal.VideoDecoder.GetOutputState(this.Handle.DangerousGetHandle());
-			var result = !outGst.IsInvalid ? new GstVideo.VideoCodecState(outGst) : null;
-			return result;
+			return !outGst.IsInvalid ? new GstVideo.VideoCodecState(outGst) : null;
 		}
 		/// <summary>
 		/// Queries a #GstVideoDecoder to know if the subclass expects or gives
@@ -240,8 +221,7 @@ namespace GstVideo {
 		public bool GetPacketized() {
 			// Reports the value written by SetPacketized, which decides whether the parse step is
 			// called for input.
-			var result = GstVideo.Internal.VideoDecoder.GetPacketized(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetPacketized(this.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Calculates the total amount of bytes in all the pending
@@ -252,16 +232,14 @@ namespace GstVideo {
 		[Version("1.4")]
 		public nuint GetPendingFrameSize() {
 			// The total is a native size, so it is returned as nuint rather than int.
-			var result = GstVideo.Internal.VideoDecoder.GetPendingFrameSize(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetPendingFrameSize(this.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Get the index of the output subframe corresponding to the input #GstVideoCodecFrame.
 		/// </summary>
 		[Version("1.20")]
 		public uint GetProcessedSubframeIndex(GstVideo.VideoCodecFrame frame) {
-			var result = GstVideo.Internal.VideoDecoder.GetProcessedSubframeIndex(this.Handle.DangerousGetHandle(), frame.Handle);
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetProcessedSubframeIndex(this.Handle.DangerousGetHandle(), frame.Handle);
 		}
 		///<returns>a double value of the current proportion calculated by QoS</returns>
 		/// <summary>Returns the current QoS proportion.</summary>
@@ -269,14 +247,12 @@ namespace GstVideo {
 		public double GetQosProportion() {
 			// The proportion is a double computed from QoS data; it is returned without scaling or
 			// rounding.
-			var result = GstVideo.Internal.VideoDecoder.GetQosProportion(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetQosProportion(this.Handle.DangerousGetHandle());
 		}
 		[Version("1.20")]
 		public bool GetSubframeMode() {
 			// Reports the value written by SetSubframeMode.
-			var result = GstVideo.Internal.VideoDecoder.GetSubframeMode(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.GetSubframeMode(this.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Gathers all data collected for the currently parsed frame together with
@@ -285,8 +261,7 @@ namespace GstVideo {
 		public Gst.FlowReturn HaveFrame() {
 			// Closes the frame built up by AddToFrame; the returned FlowReturn is the outcome of
 			// passing that frame on.
-			var result = GstVideo.Internal.VideoDecoder.HaveFrame(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.HaveFrame(this.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Indicates that the last subframe of @frame has been processed by the decoder.
@@ -294,8 +269,7 @@ namespace GstVideo {
 		[Version("1.20")]
 		public Gst.FlowReturn HaveLastSubframe(GstVideo.VideoCodecFrame frame) {
 			// Passes frame.Handle directly, unlike FinishSubframe, which passes an unowned copy.
-			var result = GstVideo.Internal.VideoDecoder.HaveLastSubframe(this.Handle.DangerousGetHandle(), frame.Handle);
-			return result;
+			return GstVideo.Internal.VideoDecoder.HaveLastSubframe(this.Handle.DangerousGetHandle(), frame.Handle);
 		}
 		/// <summary>
 		/// Sets the decoder tags and how they should be merged with any upstream
@@ -315,8 +289,7 @@ namespace GstVideo {
 			// Sends the state set by SetOutputState or SetInterlacedOutputState downstream; a
 			// false result means negotiation failed and, per the summary, the reconfigure flag is
 			// set again.
-			var result = GstVideo.Internal.VideoDecoder.Negotiate(this.Handle.DangerousGetHandle());
-			return result;
+			return GstVideo.Internal.VideoDecoder.Negotiate(this.Handle.DangerousGetHandle());
 		}
 		/// <summary>
 		/// Calls gst_pad_proxy_getcaps() with downstream and decoder sinkpad to
@@ -326,8 +299,7 @@ namespace GstVideo {
 		public Gst.Caps ProxyGetcaps(Gst.Caps? caps, Gst.Caps? filter) {
 			// caps and filter each become a null handle on their own when null; the native result
 			// is always wrapped in a new Gst.Caps, so this method never returns null.
-			var result = new Gst.Caps(GstVideo.Internal.VideoDecoder.ProxyGetcaps(this.Handle.DangerousGetHandle(), (caps == null ? (Gst.Internal.CapsHandle) Gst.Internal.CapsUnownedHandle.NullHandle : caps.Handle), (filter == null ? (Gst.Internal.CapsHandle) Gst.Internal.CapsUnownedHandle.NullHandle : filter.Handle)));
-			return result;
+			return new Gst.Caps(GstVideo.Internal.VideoDecoder.ProxyGetcaps(this.Handle.DangerousGetHandle(), (caps == null ? (Gst.Internal.CapsHandle) Gst.Internal.CapsUnownedHandle.NullHandle : caps.Handle), (filter == null ? (Gst.Internal.CapsHandle) Gst.Internal.CapsUnownedHandle.NullHandle : filter.Handle)));
 		}
 		/// <summary>
 		/// Similar to gst_video_decoder_drop_frame(), but simply releases @frame
@@ -366,8 +338,7 @@ namespace GstVideo {
 			// Works as SetOutputState with an interlacing mode added; a null reference is sent as
 			// a null handle, and an invalid returned handle becomes null.
 			var outGst = GstVideo.Internal.VideoDecoder.SetInterlacedOutputState(this.Handle.DangerousGetHandle(), fmt, interlaceMode, width, height, (reference == null ? (GstVideo.Internal.VideoCodecStateHandle) GstVideo.Internal.VideoCodecStateUnownedHandle.NullHandle : reference.Handle));
-			var result = !outGst.IsInvalid ? new GstVideo.VideoCodecState(outGst) : null;
-			return result;
+			return !outGst.IsInvalid ? new GstVideo.VideoCodecState(outGst) : null;
 		}
 		///<param name="minLatency">minimum latency</params>
 		///<param name="maxLatency">maximum latency</params>
@@ -424,8 +395,7 @@ namespace GstVideo {
 			// with no reference state, and it reaches downstream pads only when Negotiate runs
 			// next; an invalid returned handle becomes null.
 			var outGst = GstVideo.Internal.VideoDecoder.SetOutputState(this.Handle.DangerousGetHandle(), fmt, width, height, (reference == null ? (GstVideo.Internal.VideoCodecStateHandle) GstVideo.Internal.VideoCodecStateUnownedHandle.NullHandle : reference.Handle));
-			var result = !outGst.IsInvalid ? new GstVideo.VideoCodecState(outGst) : null;
-			return result;
+			return !outGst.IsInvalid ? new GstVideo.VideoCodecState(outGst) : null;
 		}
 		///<param name="packetized">whether the input data should be considered as packetized.</params>
 		/// <summary>

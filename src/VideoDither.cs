@@ -23,8 +23,7 @@ namespace GstVideo {
 			// quantizer is passed by ref, so the native constructor can write a value back into
 			// the caller's variable.
 			var outGst = GstVideo.Internal.VideoDither.New(method, flags, format, ref quantizer, width).OwnedCopy();
-			var result = new GstVideo.VideoDither(outGst);
-			return result;
+			return new GstVideo.VideoDither(outGst);
 		}
 		/// <summary>Free a @dither</summary>
 		public void Free() {

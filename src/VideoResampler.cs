@@ -90,9 +90,7 @@ public sealed class VideoResampler
 	/// </summary>
 	public bool Init(GstVideo.VideoResamplerMethod method, GstVideo.VideoResamplerFlags flags, uint nPhases, uint nTaps, double shift, uint inSize, uint outSize, Gst.Structure options)
 	{
-		var gboolean = GstVideo.Internal.VideoResampler.Init(Handle, method, flags, nPhases, nTaps, shift, inSize, outSize, options.Handle);
-
-		return gboolean;
+		return GstVideo.Internal.VideoResampler.Init(Handle, method, flags, nPhases, nTaps, shift, inSize, outSize, options.Handle);
 	}
 
 	#region Equals and GetHashCode implementation

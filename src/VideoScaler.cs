@@ -32,9 +32,7 @@ public sealed class VideoScaler
 
 		// The binding's result is wrapped through OwnedCopy rather than wrapped directly.
 		// CombinePackedYUV does the same.
-		var videoScaler = new VideoScaler(gstVideoScalerUnownedHandle.OwnedCopy());
-
-		return videoScaler;
+		return new VideoScaler(gstVideoScalerUnownedHandle.OwnedCopy());
 	}
 
 	/// <summary>
@@ -54,9 +52,7 @@ public sealed class VideoScaler
 		// its own wrapper.
 		var gstVideoScalerUnownedHandle = GstVideo.Internal.VideoScaler.CombinePackedYUV(Handle, uvScale.Handle, inFormat, outFormat);
 
-		var videoScaler = new VideoScaler(gstVideoScalerUnownedHandle.OwnedCopy());
-
-		return videoScaler;
+		return new VideoScaler(gstVideoScalerUnownedHandle.OwnedCopy());
 	}
 
 	public void Free()
@@ -70,16 +66,12 @@ public sealed class VideoScaler
 	/// </summary>
 	public nint GetCoeff(uint outOffset, out uint inOffset, out uint nTaps)
 	{
-		var nint = GstVideo.Internal.VideoScaler.GetCoeff(Handle, outOffset, out inOffset, out nTaps);
-
-		return nint;
+		return GstVideo.Internal.VideoScaler.GetCoeff(Handle, outOffset, out inOffset, out nTaps);
 	}
 
 	public uint GetMaxTaps()
 	{
-		var guint = GstVideo.Internal.VideoScaler.GetMaxTaps(Handle);
-
-		return guint;
+		return GstVideo.Internal.VideoScaler.GetMaxTaps(Handle);
 	}
 
 	/// <summary>

@@ -47,9 +47,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 		// null.
 		var videoTimeCodeOwnedHandle = GstVideo.Internal.VideoTimeCode.New(fpsN, fpsD, latestDailyJam.Handle, flags, hours, minutes, seconds, frames, fieldCount);
 
-		var videoTimeCode = new GstVideo.VideoTimeCode(videoTimeCodeOwnedHandle);
-
-		return videoTimeCode;
+		return new GstVideo.VideoTimeCode(videoTimeCodeOwnedHandle);
 	}
 
 	[Version("1.10")]
@@ -58,9 +56,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 		// The empty timecode is wrapped without any validity check.
 		var videoTimeCodeOwnedHandle = GstVideo.Internal.VideoTimeCode.NewEmpty();
 
-		var videoTimeCode = new GstVideo.VideoTimeCode(videoTimeCodeOwnedHandle);
-
-		return videoTimeCode;
+		return new GstVideo.VideoTimeCode(videoTimeCodeOwnedHandle);
 	}
 
 	[Version("1.12")]
@@ -69,9 +65,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 		// The result is wrapped without checking IsInvalid, unlike the Full variant below.
 		var videoTimeCodeOwnedHandle = GstVideo.Internal.VideoTimeCode.NewFromDateTime(fpsN, fpsD, dt.Handle, flags, fieldCount);
 
-		var videoTimeCode = new GstVideo.VideoTimeCode(videoTimeCodeOwnedHandle);
-
-		return videoTimeCode;
+		return new GstVideo.VideoTimeCode(videoTimeCodeOwnedHandle);
 	}
 
 	[Version("1.16")]
@@ -80,8 +74,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 		var videoTimeCodeOwnedHandle = GstVideo.Internal.VideoTimeCode.NewFromDateTimeFull(fpsN, fpsD, dt.Handle, flags, fieldCount);
 		// Here an invalid handle yields null instead of a wrapper around it, so callers must
 		// handle a null return.
-		var videoTimeCode = videoTimeCodeOwnedHandle.IsInvalid ? null : new VideoTimeCode(videoTimeCodeOwnedHandle);
-		return videoTimeCode;
+		return videoTimeCodeOwnedHandle.IsInvalid ? null : new VideoTimeCode(videoTimeCodeOwnedHandle);
 	}
 
 	[Version("1.12")]
@@ -97,8 +90,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 
 	public static GObject.Type GetGType()
 	{
-		var gobj = (GObject.Type)GstVideo.Internal.VideoTimeCode.GetGType();
-		return gobj;
+		return (GObject.Type)GstVideo.Internal.VideoTimeCode.GetGType();
 	}
 
 	/// <summary>
@@ -151,8 +143,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 		// tcInter is dereferenced, so it must be non-null. The result comes back as its own handle
 		// and wrapper, and an invalid one yields null.
 		var videoTimeCodeOwnedHandle = GstVideo.Internal.VideoTimeCode.AddInterval(Handle, tcInter.Handle);
-		var videoTimeCode = videoTimeCodeOwnedHandle.IsInvalid ? null : new VideoTimeCode(videoTimeCodeOwnedHandle);
-		return videoTimeCode;
+		return videoTimeCodeOwnedHandle.IsInvalid ? null : new VideoTimeCode(videoTimeCodeOwnedHandle);
 	}
 
 	[Version("1.10")]
@@ -168,9 +159,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 	{
 		// Returns the binding's ordering of this timecode against tc2 unchanged. tc2 is
 		// dereferenced, so it must be non-null.
-		var gint = GstVideo.Internal.VideoTimeCode.Compare(Handle, tc2.Handle);
-
-		return gint;
+		return GstVideo.Internal.VideoTimeCode.Compare(Handle, tc2.Handle);
 	}
 
 	[Version("1.10")]
@@ -180,18 +169,14 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 		// instance.
 		var videoTimeCodeOwnedHandle = GstVideo.Internal.VideoTimeCode.Copy(Handle);
 
-		var videoTimeCode = new GstVideo.VideoTimeCode(videoTimeCodeOwnedHandle);
-
-		return videoTimeCode;
+		return new GstVideo.VideoTimeCode(videoTimeCodeOwnedHandle);
 	}
 
 	[Version("1.10")]
 	public ulong FramesSinceDailyJam()
 	{
 		// The binding's unsigned 64-bit count is returned as is, with no conversion here.
-		var guint64 = GstVideo.Internal.VideoTimeCode.FramesSinceDailyJam(Handle);
-
-		return guint64;
+		return GstVideo.Internal.VideoTimeCode.FramesSinceDailyJam(Handle);
 	}
 
 	[Version("1.10")]
@@ -228,26 +213,20 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 	public bool InitFromDateTimeFull(uint fpsN, uint fpsD, GLib.DateTime dt, GstVideo.VideoTimeCodeFlags flags, uint fieldCount)
 	{
 		// Returns the binding's gboolean as bool, so callers can detect a failed initialization.
-		var gboolean = GstVideo.Internal.VideoTimeCode.InitFromDateTimeFull(Handle, fpsN, fpsD, dt.Handle, flags, fieldCount);
-
-		return gboolean;
+		return GstVideo.Internal.VideoTimeCode.InitFromDateTimeFull(Handle, fpsN, fpsD, dt.Handle, flags, fieldCount);
 	}
 
 	[Version("1.10")]
 	public bool IsValid()
 	{
-		var gboolean = GstVideo.Internal.VideoTimeCode.IsValid(Handle);
-
-		return gboolean;
+		return GstVideo.Internal.VideoTimeCode.IsValid(Handle);
 	}
 
 	[Version("1.10")]
 	public ulong NsecSinceDailyJam()
 	{
 		// The binding's unsigned 64-bit value is passed back unchanged.
-		var guint64 = GstVideo.Internal.VideoTimeCode.NsecSinceDailyJam(Handle);
-
-		return guint64;
+		return GstVideo.Internal.VideoTimeCode.NsecSinceDailyJam(Handle);
 	}
 
 	[Version("1.10")]
@@ -255,8 +234,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 	{
 		var gLibDateTimeOwnedHandle = GstVideo.Internal.VideoTimeCode.ToDateTime(Handle);
 		// An invalid date-time handle yields null rather than a wrapper.
-		var dateTime = gLibDateTimeOwnedHandle.IsInvalid ? null : new GLib.DateTime(gLibDateTimeOwnedHandle);
-		return dateTime;
+		return gLibDateTimeOwnedHandle.IsInvalid ? null : new GLib.DateTime(gLibDateTimeOwnedHandle);
 	}
 
 	[Version("1.10")]
@@ -264,8 +242,7 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 	{
 		var utf8 = GstVideo.Internal.VideoTimeCode.ToString(Handle);
 		// The native UTF-8 result is converted to a managed string before returning.
-		var returnValueString = utf8.ConvertToString();
-		return returnValueString;
+		return utf8.ConvertToString();
 	}
 
 	/// <summary>
@@ -394,9 +371,7 @@ public sealed class VideoTimeCodeInterval : GLib.BoxedRecord, GObject.GTypeProvi
 	{
 		var videoTimeCodeIntervalOwnedHandle = GstVideo.Internal.VideoTimeCodeInterval.New(hours, minutes, seconds, frames);
 
-		var videoTimeCodeInterval = new GstVideo.VideoTimeCodeInterval(videoTimeCodeIntervalOwnedHandle);
-
-		return videoTimeCodeInterval;
+		return new GstVideo.VideoTimeCodeInterval(videoTimeCodeIntervalOwnedHandle);
 	}
 
 	[Version("1.12")]
@@ -411,8 +386,7 @@ public sealed class VideoTimeCodeInterval : GLib.BoxedRecord, GObject.GTypeProvi
 
 	public static GObject.Type GetGType()
 	{
-		var gobj = (GObject.Type)GstVideo.Internal.VideoTimeCodeInterval.GetGType();
-		return gobj;
+		return (GObject.Type)GstVideo.Internal.VideoTimeCodeInterval.GetGType();
 	}
 
 	public uint Hours
@@ -451,9 +425,7 @@ public sealed class VideoTimeCodeInterval : GLib.BoxedRecord, GObject.GTypeProvi
 		// The copy has its own handle and wrapper and is disposed independently.
 		var videoTimeCodeIntervalOwnedHandle = GstVideo.Internal.VideoTimeCodeInterval.Copy(Handle);
 
-		var videoTimeCodeInterval = new GstVideo.VideoTimeCodeInterval(videoTimeCodeIntervalOwnedHandle);
-
-		return videoTimeCodeInterval;
+		return new GstVideo.VideoTimeCodeInterval(videoTimeCodeIntervalOwnedHandle);
 	}
 
 	[Version("1.12")]

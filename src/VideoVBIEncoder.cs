@@ -36,14 +36,12 @@ public sealed class VideoVBIEncoder : GLib.BoxedRecord, GObject.GTypeProvider, G
 		var videoVbiEncoderOwnedHandle = GstVideo.Internal.VideoVBIEncoder.New(format, pixelWidth);
 		// An invalid handle from the binding yields null, so callers must check the result before
 		// use.
-		var videoVbiEncoder = videoVbiEncoderOwnedHandle.IsInvalid ? null : new VideoVBIEncoder(videoVbiEncoderOwnedHandle);
-		return videoVbiEncoder;
+		return videoVbiEncoderOwnedHandle.IsInvalid ? null : new VideoVBIEncoder(videoVbiEncoderOwnedHandle);
 	}
 
 	public static GObject.Type GetGType()
 	{
-		var gobj = (GObject.Type)GstVideo.Internal.VideoVBIEncoder.GetGType();
-		return gobj;
+		return (GObject.Type)GstVideo.Internal.VideoVBIEncoder.GetGType();
 	}
 
 	[Version("1.16")]
@@ -57,18 +55,14 @@ public sealed class VideoVBIEncoder : GLib.BoxedRecord, GObject.GTypeProvider, G
 		var dataLength = (uint)data.Length;
 		// composite, dID and sDIDBlockNumber pass through unchanged, and the binding's gboolean is
 		// returned as the success flag.
-		var gboolean = GstVideo.Internal.VideoVBIEncoder.AddAncillary(Handle, composite, dID, sDIDBlockNumber, ref dataPointer, dataLength);
-
-		return gboolean;
+		return GstVideo.Internal.VideoVBIEncoder.AddAncillary(Handle, composite, dID, sDIDBlockNumber, ref dataPointer, dataLength);
 	}
 
 	public GstVideo.VideoVBIEncoder Copy()
 	{
 		// The copy gets its own wrapper, which applies memory pressure and is disposed separately.
 		var videoVbiEncoderOwnedHandle = GstVideo.Internal.VideoVBIEncoder.Copy(Handle);
-		var videoVbiEncoder = new GstVideo.VideoVBIEncoder(videoVbiEncoderOwnedHandle);
-
-		return videoVbiEncoder;
+		return new GstVideo.VideoVBIEncoder(videoVbiEncoderOwnedHandle);
 	}
 
 	[Version("1.16")]

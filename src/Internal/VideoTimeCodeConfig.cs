@@ -82,8 +82,7 @@ namespace GstVideo.Internal
     {
       if(IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
       var raw_ret = Marshal.PtrToStructure<VideoTimeCodeConfigData>(handle);
-      var ret = raw_ret.LatestDailyJam;
-      return ret;
+      return raw_ret.LatestDailyJam;
     }
     /// <summary>
     /// Only the raw pointer is stored. Nothing it or the previous pointer refers to is referenced,
