@@ -84,10 +84,9 @@ namespace GstVideo {
 		[Version("1.20")]
 		public static GstVideo.VideoCodecAlphaMeta BufferAddVideoCodecAlphaMeta (Gst.Buffer buffer, Gst.Buffer alphaBuffer)
 		{
-			// The alpha buffer's handle is cast to the concrete BufferHandle so UnownedCopy can be
-			// called on it before it is handed to the native call; the main buffer is passed as
-			// is.
-			var result = GstVideo.Internal.Functions.BufferAddVideoCodecAlphaMeta(buffer.Handle, ((Gst.Internal.BufferHandle) alphaBuffer.Handle).UnownedCopy());
+			// UnownedCopy is called on the alpha buffer's handle before it is handed to the native
+			// call; the main buffer is passed as is.
+			var result = GstVideo.Internal.Functions.BufferAddVideoCodecAlphaMeta(buffer.Handle, alphaBuffer.Handle.UnownedCopy());
 			return new GstVideo.VideoCodecAlphaMeta(result.Copy());
 		}
 
@@ -414,9 +413,9 @@ namespace GstVideo {
 
 		public static Gst.Message? NavigationMessageNewAnglesChanged (Gst.Object src, uint curAngle, uint nAngles)
 		{
-			// src is cast to GObject.Object to reach its handle, and DangerousGetHandle passes the
-			// raw pointer, so src must stay alive for the whole call.
-			var result = GstVideo.Internal.Functions.NavigationMessageNewAnglesChanged((((GObject.Object) src).Handle).DangerousGetHandle (), curAngle, nAngles);
+			// DangerousGetHandle passes the raw pointer of src's handle, so src must stay alive for
+			// the whole call.
+			var result = GstVideo.Internal.Functions.NavigationMessageNewAnglesChanged(src.Handle.DangerousGetHandle (), curAngle, nAngles);
 			return new Gst.Message(result);
 		}
 
@@ -424,7 +423,7 @@ namespace GstVideo {
 		{
 			// Builds a message that tells listeners the set of available commands has changed,
 			// with the same raw-pointer handling of src.
-			var result = GstVideo.Internal.Functions.NavigationMessageNewCommandsChanged((((GObject.Object) src).Handle).DangerousGetHandle ());
+			var result = GstVideo.Internal.Functions.NavigationMessageNewCommandsChanged(src.Handle.DangerousGetHandle ());
 			return new Gst.Message(result);
 		}
 
@@ -432,14 +431,14 @@ namespace GstVideo {
 		public static Gst.Message? NavigationMessageNewEvent (Gst.Object src, Gst.Event @event)
 		{
 			// Wraps an existing event inside a message from src; the event is passed by handle.
-			var result = GstVideo.Internal.Functions.NavigationMessageNewEvent((((GObject.Object) src).Handle).DangerousGetHandle (), @event.Handle);
+			var result = GstVideo.Internal.Functions.NavigationMessageNewEvent(src.Handle.DangerousGetHandle (), @event.Handle);
 			return new Gst.Message(result);
 		}
 
 		public static Gst.Message? NavigationMessageNewMouseOver (Gst.Object src, bool active)
 		{
 			// active says whether the pointer is now over a navigable area.
-			var result = GstVideo.Internal.Functions.NavigationMessageNewMouseOver((((GObject.Object) src).Handle).DangerousGetHandle (), active);
+			var result = GstVideo.Internal.Functions.NavigationMessageNewMouseOver(src.Handle.DangerousGetHandle (), active);
 			return new Gst.Message(result);
 		}
 
@@ -754,7 +753,7 @@ namespace GstVideo {
 		{
 			// The config handle is passed as an unowned copy and the converter comes back wrapped
 			// from OwnedCopy.
-			var result = GstVideo.Internal.Functions.VideoConverterNew(inInfo.Handle, outInfo.Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy());
+			var result = GstVideo.Internal.Functions.VideoConverterNew(inInfo.Handle, outInfo.Handle, config.Handle.UnownedCopy());
 			return new GstVideo.VideoConverter(result.OwnedCopy());
 		}
 
@@ -763,7 +762,7 @@ namespace GstVideo {
 		{
 			// A null pool becomes IntPtr.Zero, otherwise the pool's raw handle is passed; config
 			// is handled as in VideoConverterNew.
-			var result = GstVideo.Internal.Functions.VideoConverterNewWithPool(inInfo.Handle, outInfo.Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy(), (pool == null) ? IntPtr.Zero : ((GObject.Object) pool).Handle.DangerousGetHandle ());
+			var result = GstVideo.Internal.Functions.VideoConverterNewWithPool(inInfo.Handle, outInfo.Handle, config.Handle.UnownedCopy(), (pool == null) ? IntPtr.Zero : pool.Handle.DangerousGetHandle ());
 			return new GstVideo.VideoConverter(result.OwnedCopy());
 		}
 

@@ -22,10 +22,10 @@ namespace GstVideo {
 		}
 
 		/// <summary>
-		/// Creates a managed-side allocation and casts it to the owned handle type that the rest of
-		/// the class uses.
+		/// Creates a managed-side allocation, an owned handle like the one the rest of the class
+		/// uses.
 		/// </summary>
-		public VideoCodecFrame() : this((GstVideo.Internal.VideoCodecFrameOwnedHandle)GstVideo.Internal.VideoCodecFrameManagedHandle.Create()) {}
+		public VideoCodecFrame() : this(GstVideo.Internal.VideoCodecFrameManagedHandle.Create()) {}
 
 		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle)
 		{

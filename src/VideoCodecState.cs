@@ -20,7 +20,7 @@ namespace GstVideo {
 			Handle = handle;
 		}
 
-		public VideoCodecState() : this((GstVideo.Internal.VideoCodecStateOwnedHandle)GstVideo.Internal.VideoCodecStateManagedHandle.Create()) {}
+		public VideoCodecState() : this(GstVideo.Internal.VideoCodecStateManagedHandle.Create()) {}
 
 		static object GObject.InstanceFactory.Create(IntPtr handle, bool ownsHandle)
 		{

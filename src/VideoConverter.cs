@@ -29,7 +29,7 @@ namespace GstVideo {
 			// The config is passed as UnownedCopy() of its handle rather than as the caller's own
 			// handle, and the native result goes through OwnedCopy() so the wrapper holds its own
 			// handle.
-			var result = GstVideo.Internal.VideoConverter.New(inInfo.Handle, outInfo.Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy()).OwnedCopy();
+			var result = GstVideo.Internal.VideoConverter.New(inInfo.Handle, outInfo.Handle, config.Handle.UnownedCopy()).OwnedCopy();
 			return new VideoConverter(result);
 		}
 
@@ -47,7 +47,7 @@ namespace GstVideo {
 			// A null pool becomes IntPtr.Zero. If the pool is non-null but its Handle is not a
 			// SafeHandle, the as-cast yields null and an ArgumentNullException is thrown, whose
 			// parameter name is the literal "Handle" from nameof.
-			var result = GstVideo.Internal.VideoConverter.NewWithPool(inInfo.Handle, outInfo.Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy(), pool == null ? IntPtr.Zero : ((pool.Handle as System.Runtime.InteropServices.SafeHandle)?.DangerousGetHandle() ?? throw new System.ArgumentNullException(nameof(pool.Handle)))).OwnedCopy();
+			var result = GstVideo.Internal.VideoConverter.NewWithPool(inInfo.Handle, outInfo.Handle, config.Handle.UnownedCopy(), pool == null ? IntPtr.Zero : ((pool.Handle as System.Runtime.InteropServices.SafeHandle)?.DangerousGetHandle() ?? throw new System.ArgumentNullException(nameof(pool.Handle)))).OwnedCopy();
 			return new VideoConverter(result);
 		}
 
@@ -119,7 +119,7 @@ namespace GstVideo {
 		{
 			// As in the constructors, this passes UnownedCopy() of the config handle and returns
 			// the native success flag unchanged.
-			return GstVideo.Internal.VideoConverter.SetConfig(Handle, ((Gst.Internal.StructureHandle) config.Handle).UnownedCopy());
+			return GstVideo.Internal.VideoConverter.SetConfig(Handle, config.Handle.UnownedCopy());
 		}
 
 		public bool Equals(VideoConverter other)

@@ -92,8 +92,8 @@ namespace GstVideo {
 		public static new Gst.MetaInfo GetInfo() 
 		{
 			var result = GstVideo.Internal.VideoMeta.GetInfo();
-			// The native result is copied and cast to a MetaInfo handle before wrapping.
-			return new Gst.MetaInfo((Gst.Internal.MetaInfoHandle) result.Copy());
+			// The native result is copied before wrapping.
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		/// <summary>Map the video plane with index @plane in @vmeta.</summary>

@@ -23,8 +23,8 @@ namespace GstVideo {
 		public static new Gst.MetaInfo GetInfo() 
 		{
 			var result = GstVideo.Internal.VideoOverlayCompositionMeta.GetInfo();
-			// The native record is copied and cast to a MetaInfo handle before wrapping.
-			return new Gst.MetaInfo((Gst.Internal.MetaInfoHandle) result.Copy());
+			// The native record is copied before wrapping.
+			return new Gst.MetaInfo(result.Copy());
 		}
 
 		public bool Equals(VideoOverlayCompositionMeta? other)

@@ -87,10 +87,10 @@ namespace GstVideo {
 		public Gst.Buffer GetPixelsArgb(GstVideo.VideoOverlayFormatFlags flags) 
 		{
 			var result = GstVideo.Internal.VideoOverlayRectangle.GetPixelsArgb(Handle, flags);
-			// The native buffer is cast to a buffer handle and wrapped through OwnedCopy, so the
+			// The native buffer is wrapped through OwnedCopy, so the
 			// returned Gst.Buffer holds its own handle. Flags such as premultiplied alpha choose
 			// which pixel variant comes back.
-			return new Gst.Buffer(((Gst.Internal.BufferHandle) result).OwnedCopy());
+			return new Gst.Buffer(result.OwnedCopy());
 		}
 
 		/// <summary>Returns the overlay pixels of this rectangle as AYUV. The data is
@@ -105,7 +105,7 @@ namespace GstVideo {
 			var result = GstVideo.Internal.VideoOverlayRectangle.GetPixelsAyuv(Handle, flags);
 			// At 4 bytes per pixel, a 100 by 50 rectangle needs 20,000 bytes of pixel data before
 			// any row padding. The buffer is wrapped the same way as in GetPixelsArgb.
-			return new Gst.Buffer(((Gst.Internal.BufferHandle) result).OwnedCopy());
+			return new Gst.Buffer(result.OwnedCopy());
 		}
 
 		/// <summary>Returns the overlay pixels of this rectangle for the specified
@@ -119,7 +119,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.VideoOverlayRectangle.GetPixelsRaw(Handle, flags);
 			// No ARGB or AYUV format is forced here; only the flags select the variant returned.
-			return new Gst.Buffer(((Gst.Internal.BufferHandle) result).OwnedCopy());
+			return new Gst.Buffer(result.OwnedCopy());
 		}
 
 		/// <summary>Returns the overlay pixels of this rectangle as ARGB.</summary>
@@ -132,7 +132,7 @@ namespace GstVideo {
 			var result = GstVideo.Internal.VideoOverlayRectangle.GetPixelsUnscaledArgb(Handle, flags);
 			// Returns the original pixels rather than pixels resized to the render rectangle,
 			// wrapped the same way as the scaled getters.
-			return new Gst.Buffer(((Gst.Internal.BufferHandle) result).OwnedCopy());
+			return new Gst.Buffer(result.OwnedCopy());
 		}
 
 		/// <summary>Returns the overlay pixels of this rectangle as AYUV. The data is
@@ -146,7 +146,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.VideoOverlayRectangle.GetPixelsUnscaledAyuv(Handle, flags);
 			// Unscaled AYUV, with the same byte order as GetPixelsAyuv.
-			return new Gst.Buffer(((Gst.Internal.BufferHandle) result).OwnedCopy());
+			return new Gst.Buffer(result.OwnedCopy());
 		}
 
 		/// <summary>Returns the overlay pixels of this rectangle for the specified
@@ -160,7 +160,7 @@ namespace GstVideo {
 		{
 			var result = GstVideo.Internal.VideoOverlayRectangle.GetPixelsUnscaledRaw(Handle, flags);
 			// Unscaled counterpart of GetPixelsRaw.
-			return new Gst.Buffer(((Gst.Internal.BufferHandle) result).OwnedCopy());
+			return new Gst.Buffer(result.OwnedCopy());
 		}
 
 		/// <summary>Retrives the render position and render dimension of the overlay rectangle on the video.</summary>

@@ -23,11 +23,11 @@ public sealed class VideoTimeCode : GLib.BoxedRecord, GObject.GTypeProvider, GOb
 	public VideoTimeCode(GstVideo.Internal.VideoTimeCodeOwnedHandle handle) => Handle = handle;
 
 	/// <summary>
-	/// The handle from VideoTimeCodeManagedHandle.Create is cast to the owned handle type this
-	/// class stores.
+	/// The handle from VideoTimeCodeManagedHandle.Create is an owned handle, the type this class
+	/// stores.
 	/// </summary>
 	public VideoTimeCode()
-		: this((GstVideo.Internal.VideoTimeCodeOwnedHandle)GstVideo.Internal.VideoTimeCodeManagedHandle.Create())
+		: this(GstVideo.Internal.VideoTimeCodeManagedHandle.Create())
 	{
 	}
 
@@ -353,7 +353,7 @@ public sealed class VideoTimeCodeInterval : GLib.BoxedRecord, GObject.GTypeProvi
 	public VideoTimeCodeInterval(GstVideo.Internal.VideoTimeCodeIntervalOwnedHandle handle) => Handle = handle;
 
 	public VideoTimeCodeInterval()
-		: this((GstVideo.Internal.VideoTimeCodeIntervalOwnedHandle)GstVideo.Internal.VideoTimeCodeIntervalManagedHandle.Create())
+		: this(GstVideo.Internal.VideoTimeCodeIntervalManagedHandle.Create())
 	{
 	}
 
