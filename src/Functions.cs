@@ -582,13 +582,13 @@ namespace GstVideo {
 		{
 			// Native storage for the result rectangle is created before the call so the native
 			// function has somewhere to write.
-			var result__native = GstVideo.Internal.VideoRectangleOwnedHandle.Create();
+			var result_native = GstVideo.Internal.VideoRectangleOwnedHandle.Create();
 			// The out parameter is assigned before the native call, and the wrapper shares the
 			// native storage, so the values written next are what the caller sees.
-			result = new GstVideo.VideoRectangle(result__native);
+			result = new GstVideo.VideoRectangle(result_native);
 			// scaling decides whether src is scaled to fit dst while keeping its aspect, or only
 			// centred at its own size.
-			GstVideo.Internal.Functions.VideoCenterRect(src.Handle, dst.Handle, result__native, scaling);
+			GstVideo.Internal.Functions.VideoCenterRect(src.Handle, dst.Handle, result_native, scaling);
 		}
 
 		public static GstVideo.VideoChromaSite VideoChromaFromString (string s)
@@ -951,20 +951,20 @@ namespace GstVideo {
 		{
 			// The frame storage is created and handed to the caller before mapping, so frame is
 			// non-null even when mapping fails; only the bool tells success.
-			var frame___native = GstVideo.Internal.VideoFrameOwnedHandle.Create();
-			frame = new GstVideo.VideoFrame(frame___native);
+			var frame_native = GstVideo.Internal.VideoFrameOwnedHandle.Create();
+			frame = new GstVideo.VideoFrame(frame_native);
 			// Maps buffer according to info and flags, filling the frame struct behind
-			// frame___native in place.
-			return GstVideo.Internal.Functions.VideoFrameMap(frame___native, info.Handle, buffer.Handle, flags);
+			// frame_native in place.
+			return GstVideo.Internal.Functions.VideoFrameMap(frame_native, info.Handle, buffer.Handle, flags);
 		}
 
 		public static bool VideoFrameMapId (out GstVideo.VideoFrame frame, GstVideo.VideoInfo info, Gst.Buffer buffer, int id, Gst.MapFlags flags)
 		{
-			var frame___native = GstVideo.Internal.VideoFrameOwnedHandle.Create();
-			frame = new GstVideo.VideoFrame(frame___native);
+			var frame_native = GstVideo.Internal.VideoFrameOwnedHandle.Create();
+			frame = new GstVideo.VideoFrame(frame_native);
 			// Like VideoFrameMap, but maps the video meta chosen by id; the frame is returned
 			// whatever the outcome.
-			return GstVideo.Internal.Functions.VideoFrameMapId(frame___native, info.Handle, buffer.Handle, id, flags);
+			return GstVideo.Internal.Functions.VideoFrameMapId(frame_native, info.Handle, buffer.Handle, id, flags);
 		}
 
 		public static GObject.Type VideoGlTextureUploadMetaApiGetType ()
@@ -1064,11 +1064,11 @@ namespace GstVideo {
 		{
 			// The info storage is allocated and exposed before parsing, so minfo is set whatever
 			// the result.
-			var minfo___native = GstVideo.Internal.VideoMasteringDisplayInfoOwnedHandle.Create();
-			minfo = new GstVideo.VideoMasteringDisplayInfo(minfo___native);
+			var minfo_native = GstVideo.Internal.VideoMasteringDisplayInfoOwnedHandle.Create();
+			minfo = new GstVideo.VideoMasteringDisplayInfo(minfo_native);
 			using var mastering_native = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(mastering);
 			// Parses mastering into the storage; false means the string could not be read.
-			return GstVideo.Internal.Functions.VideoMasteringDisplayInfoFromString(minfo___native, mastering_native);
+			return GstVideo.Internal.Functions.VideoMasteringDisplayInfoFromString(minfo_native, mastering_native);
 		}
 
 		public static GObject.Type VideoMetaApiGetType ()
@@ -1203,15 +1203,9 @@ namespace GstVideo {
 
 		public static GstVideo.VideoScaler VideoScalerNew (GstVideo.VideoResamplerMethod method, GstVideo.VideoScalerFlags flags, uint nTaps, uint inSize, uint outSize, Gst.Structure? options)
 		{
-			// Copies each argument into a local before the call; only options is transformed.
-			var method_ = method;
-			var flags_ = flags;
-			var nTaps_ = nTaps;
-			var inSize_ = inSize;
-			var outSize_ = outSize;
 			// A null options structure becomes the null handle.
 			var options_ = options == null ? Gst.Internal.StructureUnownedHandle.NullHandle : options.Handle;
-			var result = GstVideo.Internal.Functions.VideoScalerNew(method_, flags_, nTaps_, inSize_, outSize_, options_);
+			var result = GstVideo.Internal.Functions.VideoScalerNew(method, flags, nTaps, inSize, outSize, options_);
 			// The scaler is wrapped from OwnedCopy, as for the other native helper objects.
 			return new GstVideo.VideoScaler(result.OwnedCopy());
 		}

@@ -94,15 +94,15 @@ namespace GstVideo
         [Version("1.22")]
         public static Gst.Event EventNewKeyPress(string key, NavigationModifierType state)
         {
-            using var h__Key = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
-            return new Gst.Event(Internal.Navigation.EventNewKeyPress(h__Key, state));
+            using var keyHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
+            return new Gst.Event(Internal.Navigation.EventNewKeyPress(keyHandle, state));
         }
 
         [Version("1.22")]
         public static Gst.Event EventNewKeyRelease(string key, NavigationModifierType state)
         {
-            using var h__Key = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
-            return new Gst.Event(Internal.Navigation.EventNewKeyRelease(h__Key, state));
+            using var keyHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
+            return new Gst.Event(Internal.Navigation.EventNewKeyRelease(keyHandle, state));
         }
 
         /// <summary>
@@ -188,10 +188,10 @@ namespace GstVideo
         /// </summary>
         public static bool EventParseKeyEvent(Gst.Event @event, out string key)
         {
-            var __result = Internal.Navigation.EventParseKeyEvent(@event.Handle, out GLib.Internal.NonNullableUtf8StringUnownedHandle h__Key);
-            key = h__Key.ConvertToString();
-            h__Key.Dispose();
-            return __result;
+            var result = Internal.Navigation.EventParseKeyEvent(@event.Handle, out GLib.Internal.NonNullableUtf8StringUnownedHandle keyHandle);
+            key = keyHandle.ConvertToString();
+            keyHandle.Dispose();
+            return result;
         }
 
         /// <summary>
@@ -353,15 +353,15 @@ namespace GstVideo
         /// </summary>
         public void SendKeyEvent(string @event, string key)
         {
-            using var h__Event = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(@event);
-            using var h__Key = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
-            Internal.Navigation.SendKeyEvent(Handle.DangerousGetHandle(), h__Event, h__Key);
+            using var eventHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(@event);
+            using var keyHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
+            Internal.Navigation.SendKeyEvent(Handle.DangerousGetHandle(), eventHandle, keyHandle);
         }
 
         public void SendMouseEvent(string @event, int button, double x, double y)
         {
-            using var h__Event = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(@event);
-            Internal.Navigation.SendMouseEvent(Handle.DangerousGetHandle(), h__Event, button, x, y);
+            using var eventHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(@event);
+            Internal.Navigation.SendMouseEvent(Handle.DangerousGetHandle(), eventHandle, button, x, y);
         }
 
         [Version("1.18")]

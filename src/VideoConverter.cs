@@ -44,10 +44,8 @@ namespace GstVideo {
 		[VersionAttribute("1.20")]
 		public static GstVideo.VideoConverter NewWithPool(GstVideo.VideoInfo inInfo, GstVideo.VideoInfo outInfo, Gst.Structure config, Gst.TaskPool pool)
 		{
-			// A null pool becomes IntPtr.Zero. If the pool is non-null but its Handle is not a
-			// SafeHandle, the as-cast yields null and an ArgumentNullException is thrown, whose
-			// parameter name is the literal "Handle" from nameof.
-			var result = GstVideo.Internal.VideoConverter.NewWithPool(inInfo.Handle, outInfo.Handle, config.Handle.UnownedCopy(), pool == null ? IntPtr.Zero : ((pool.Handle as System.Runtime.InteropServices.SafeHandle)?.DangerousGetHandle() ?? throw new System.ArgumentNullException(nameof(pool.Handle)))).OwnedCopy();
+			// A null pool becomes IntPtr.Zero, otherwise the pool's raw handle is passed.
+			var result = GstVideo.Internal.VideoConverter.NewWithPool(inInfo.Handle, outInfo.Handle, config.Handle.UnownedCopy(), pool == null ? IntPtr.Zero : pool.Handle.DangerousGetHandle()).OwnedCopy();
 			return new VideoConverter(result);
 		}
 

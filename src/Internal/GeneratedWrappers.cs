@@ -409,9 +409,9 @@ namespace GstVideo.Internal {
             // The native meta is duplicated into an owned handle, so the managed side never holds
             // the native pointer; changes made to the copy do not reach the native meta, while
             // writes to matrix go straight to native memory.
-            var managedmetaOwnership = new VideoAffineTransformationMetaUnownedHandle(meta).Copy();
-            var managedmeta = new GstVideo.VideoAffineTransformationMeta(managedmetaOwnership);
-            var result = this.managedCallback(managedmeta, ref matrix);
+            var managedMetaOwnership = new VideoAffineTransformationMetaUnownedHandle(meta).Copy();
+            var managedMeta = new GstVideo.VideoAffineTransformationMeta(managedMetaOwnership);
+            var result = this.managedCallback(managedMeta, ref matrix);
             // Freed after the managed callback returns and before the result goes back to native
             // code; after this the handler may be collected.
             this.gch.Free();
@@ -435,9 +435,9 @@ namespace GstVideo.Internal {
         }
 
         private bool CallbackInvoker(IntPtr meta, ref float matrix) {
-            var managedmetaOwnership = new VideoAffineTransformationMetaUnownedHandle(meta).Copy();
-            var managedmeta = new GstVideo.VideoAffineTransformationMeta(managedmetaOwnership);
-            return this.managedCallback(managedmeta, ref matrix);
+            var managedMetaOwnership = new VideoAffineTransformationMetaUnownedHandle(meta).Copy();
+            var managedMeta = new GstVideo.VideoAffineTransformationMeta(managedMetaOwnership);
+            return this.managedCallback(managedMeta, ref matrix);
         }
     }
 
@@ -458,11 +458,11 @@ namespace GstVideo.Internal {
         }
 
         private bool CallbackInvoker(IntPtr meta, ref float matrix) {
-            var managedmetaOwnership = new VideoAffineTransformationMetaUnownedHandle(meta).Copy();
-            var managedmeta = new GstVideo.VideoAffineTransformationMeta(managedmetaOwnership);
+            var managedMetaOwnership = new VideoAffineTransformationMetaUnownedHandle(meta).Copy();
+            var managedMeta = new GstVideo.VideoAffineTransformationMeta(managedMetaOwnership);
             // Unlike the async handler, nothing is freed after the call, so repeated invocations
             // are allowed.
-            return this.managedCallback(managedmeta, ref matrix);
+            return this.managedCallback(managedMeta, ref matrix);
         }
     }
 
@@ -500,9 +500,9 @@ namespace GstVideo.Internal {
         }
         
         private bool CallbackInvoker(IntPtr meta, ref float matrix) {
-            var managedmetaOwnership = new VideoAffineTransformationMetaUnownedHandle(meta).Copy();
-            var managedmeta = new GstVideo.VideoAffineTransformationMeta(managedmetaOwnership);
-            return this.managedCallback(managedmeta, ref matrix);
+            var managedMetaOwnership = new VideoAffineTransformationMetaUnownedHandle(meta).Copy();
+            var managedMeta = new GstVideo.VideoAffineTransformationMeta(managedMetaOwnership);
+            return this.managedCallback(managedMeta, ref matrix);
         }
     }
     

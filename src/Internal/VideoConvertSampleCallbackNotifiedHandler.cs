@@ -36,9 +36,9 @@ namespace GstVideo.Internal {
 
         private void CallbackInvoker(IntPtr sample, IntPtr error, IntPtr userData) {
             // Both pointers are handed over (transfer full): the managed objects release them.
-            var managedsample = (sample == IntPtr.Zero) ? null : new Gst.Sample(new Gst.Internal.SampleOwnedHandle(sample));
-            var managederror = (error == IntPtr.Zero) ? null : new GLib.GException(new GLib.Internal.ErrorOwnedHandle(error));
-            this.managedCallback(managedsample, managederror);
+            var managedSample = (sample == IntPtr.Zero) ? null : new Gst.Sample(new Gst.Internal.SampleOwnedHandle(sample));
+            var managedError = (error == IntPtr.Zero) ? null : new GLib.GException(new GLib.Internal.ErrorOwnedHandle(error));
+            this.managedCallback(managedSample, managedError);
         }
     }
 }
