@@ -44,8 +44,8 @@ namespace GstVideo.Internal
       /// </summary>
       public VideoTileInfoUnownedHandle UnownedCopy()
       {
-        int cleaned_size = Marshal.SizeOf<VideoTileInfoData>();
-        var ret = GLib.Functions.Memdup2(handle, (nuint) cleaned_size);
+        int size = Marshal.SizeOf<VideoTileInfoData>();
+        var ret = GLib.Functions.Memdup2(handle, (nuint) size);
         return new VideoTileInfoUnownedHandle(ret);
       }
       protected override bool ReleaseHandle()

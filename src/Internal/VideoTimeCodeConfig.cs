@@ -143,8 +143,8 @@ namespace GstVideo.Internal
       /// </summary>
       public VideoTimeCodeConfigOwnedHandle Copy()
       {
-        int cleaned_size = Marshal.SizeOf<VideoTimeCodeConfigData>();
-        var ret = GLib.Functions.Memdup2(handle, (nuint) cleaned_size);
+        int size = Marshal.SizeOf<VideoTimeCodeConfigData>();
+        var ret = GLib.Functions.Memdup2(handle, (nuint) size);
         return new VideoTimeCodeConfigOwnedHandle(ret);
       }
       /// <summary>
@@ -186,8 +186,8 @@ namespace GstVideo.Internal
       }
       public VideoTimeCodeConfigUnownedHandle UnownedCopy()
       {
-        int cleaned_size = Marshal.SizeOf<VideoTimeCodeConfigData>();
-        var ret = GLib.Functions.Memdup2(handle, (nuint) cleaned_size);
+        int size = Marshal.SizeOf<VideoTimeCodeConfigData>();
+        var ret = GLib.Functions.Memdup2(handle, (nuint) size);
         return new VideoTimeCodeConfigUnownedHandle(ret);
       }
       protected override bool ReleaseHandle()
