@@ -21,7 +21,7 @@ namespace GstVideo {
 			return CreateIntern(result, true);
 		}
 
-		public VideoBufferPool(GstVideo.Internal.VideoBufferPoolHandle handle) : base((Gst.Internal.BufferPoolHandle) handle) { }
+		public VideoBufferPool(GstVideo.Internal.VideoBufferPoolHandle handle) : base(handle) { }
 		public VideoBufferPool(params GObject.ConstructArgument[] constructArguments)
 			: this(GstVideo.Internal.VideoBufferPoolHandle.For<VideoBufferPool>(constructArguments)) { }
 

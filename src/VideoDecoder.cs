@@ -276,9 +276,9 @@ namespace GstVideo {
 		/// stream tags.
 		/// </summary>
 		public void MergeTags(Gst.TagList? tags, Gst.TagMergeMode mode) {
-			// A null tag list is sent as TagListUnownedHandle.NullHandle cast to TagListHandle, so
+			// A null tag list is sent as TagListUnownedHandle.NullHandle, so
 			// the native call receives a null pointer instead of the C# code throwing.
-			GstVideo.Internal.VideoDecoder.MergeTags(this.Handle.DangerousGetHandle(), (tags == null ? (Gst.Internal.TagListHandle) Gst.Internal.TagListUnownedHandle.NullHandle : tags.Handle), mode);
+			GstVideo.Internal.VideoDecoder.MergeTags(this.Handle.DangerousGetHandle(), (tags == null ? Gst.Internal.TagListUnownedHandle.NullHandle : tags.Handle), mode);
 		}
 		/// <summary>
 		/// Negotiate with downstream elements to currently configured #GstVideoCodecState.
@@ -299,7 +299,7 @@ namespace GstVideo {
 		public Gst.Caps ProxyGetcaps(Gst.Caps? caps, Gst.Caps? filter) {
 			// caps and filter each become a null handle on their own when null; the native result
 			// is always wrapped in a new Gst.Caps, so this method never returns null.
-			return new Gst.Caps(GstVideo.Internal.VideoDecoder.ProxyGetcaps(this.Handle.DangerousGetHandle(), (caps == null ? (Gst.Internal.CapsHandle) Gst.Internal.CapsUnownedHandle.NullHandle : caps.Handle), (filter == null ? (Gst.Internal.CapsHandle) Gst.Internal.CapsUnownedHandle.NullHandle : filter.Handle)));
+			return new Gst.Caps(GstVideo.Internal.VideoDecoder.ProxyGetcaps(this.Handle.DangerousGetHandle(), (caps == null ? Gst.Internal.CapsUnownedHandle.NullHandle : caps.Handle), (filter == null ? Gst.Internal.CapsUnownedHandle.NullHandle : filter.Handle)));
 		}
 		/// <summary>
 		/// Similar to gst_video_decoder_drop_frame(), but simply releases @frame
@@ -337,7 +337,7 @@ namespace GstVideo {
 		public GstVideo.VideoCodecState? SetInterlacedOutputState(GstVideo.VideoFormat fmt, GstVideo.VideoInterlaceMode interlaceMode, uint width, uint height, GstVideo.VideoCodecState? reference) {
 			// Works as SetOutputState with an interlacing mode added; a null reference is sent as
 			// a null handle, and an invalid returned handle becomes null.
-			var outGst = GstVideo.Internal.VideoDecoder.SetInterlacedOutputState(this.Handle.DangerousGetHandle(), fmt, interlaceMode, width, height, (reference == null ? (GstVideo.Internal.VideoCodecStateHandle) GstVideo.Internal.VideoCodecStateUnownedHandle.NullHandle : reference.Handle));
+			var outGst = GstVideo.Internal.VideoDecoder.SetInterlacedOutputState(this.Handle.DangerousGetHandle(), fmt, interlaceMode, width, height, (reference == null ? GstVideo.Internal.VideoCodecStateUnownedHandle.NullHandle : reference.Handle));
 			return !outGst.IsInvalid ? new GstVideo.VideoCodecState(outGst) : null;
 		}
 		///<param name="minLatency">minimum latency</params>
@@ -394,7 +394,7 @@ namespace GstVideo {
 			// For example, SetOutputState(fmt, 1920, 1080, null) creates a new state of that size
 			// with no reference state, and it reaches downstream pads only when Negotiate runs
 			// next; an invalid returned handle becomes null.
-			var outGst = GstVideo.Internal.VideoDecoder.SetOutputState(this.Handle.DangerousGetHandle(), fmt, width, height, (reference == null ? (GstVideo.Internal.VideoCodecStateHandle) GstVideo.Internal.VideoCodecStateUnownedHandle.NullHandle : reference.Handle));
+			var outGst = GstVideo.Internal.VideoDecoder.SetOutputState(this.Handle.DangerousGetHandle(), fmt, width, height, (reference == null ? GstVideo.Internal.VideoCodecStateUnownedHandle.NullHandle : reference.Handle));
 			return !outGst.IsInvalid ? new GstVideo.VideoCodecState(outGst) : null;
 		}
 		///<param name="packetized">whether the input data should be considered as packetized.</params>

@@ -10,7 +10,7 @@ namespace GstVideo {
 	[GObject.HandleAttribute<GstVideo.Internal.VideoSinkHandle>]
 	public class VideoSink : GstBase.BaseSink, GObject.GTypeProvider, GObject.InstanceFactory {
 
-		public VideoSink (GstVideo.Internal.VideoSinkHandle handle) : base((GstBase.Internal.BaseSinkHandle)handle)
+		public VideoSink (GstVideo.Internal.VideoSinkHandle handle) : base(handle)
 		{
 		}
 
